@@ -1,0 +1,590 @@
+namespace EldaVan.GPU
+{
+    using Cudafy;
+    using Cudafy.Host;
+    using Microsoft.VisualStudio.TestTools.UnitTesting;
+    using EldaVan.Material;
+    using System;
+    
+    
+    [ShadowingAttribute("EldaVan.GPU.Microphone")]
+    public class Microphone_Accessor : BaseShadow
+    {
+        
+        protected static PrivateType m_privateType;
+        
+        static Microphone_Accessor()
+        {
+            m_privateType = new PrivateType("EldaVan, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "EldaVan.GPU.Microphone");
+        }
+        
+        public Microphone_Accessor(PrivateObject a) : 
+                base(a)
+        {
+        }
+        
+        public static PrivateType ShadowedType
+        {
+            get
+            {
+                return m_privateType;
+            }
+        }
+        
+        public static Microphone_Accessor AttachShadow(object a)
+        {
+            return new Microphone_Accessor(new PrivateObject(a, m_privateType));
+        }
+
+        /// <summary>
+        /// Tests pass accessors, but the target method expects real Microphone objects. The array
+        /// is converted before the call.
+        /// </summary>
+        [ShadowingAttribute("ProduceInnerMicrophonesArray@1")]
+        public static MicrophoneStruct[] ProduceInnerMicrophonesArray(Microphone_Accessor[] datas)
+        {
+            Type[] a = new Type[1];
+            object[] b = new object[1];
+            // The declared parameter type is the real Microphone[], not the accessor type, so the
+            // static overload is resolved against the target signature.
+            a[0] = typeof(Microphone[]);
+            object[] e = b;
+            int f = 0;
+            Array h = datas;
+            // A null input is forwarded as null without conversion.
+            if ((datas != null))
+            {
+                object c = h;
+                h = ((Array)(c));
+                Type g = BaseShadow.MakeArrayType(BaseShadow.GetTargetType(typeof(Microphone_Accessor)), 1);
+                // If the array already has the target element type, it is passed as is. Otherwise
+                // each element is replaced by the object it shadows.
+                if ((g == c.GetType()))
+                {
+                }
+                else
+                {
+                    Type d = g;
+                    // TransferArray builds a new array. Writes the target makes to that array's
+                    // slots are not seen in the caller's accessor array.
+                    h = BaseShadow.TransferArray(h, d, new ElementConverter(BaseShadow.GetTargetObject));
+                }
+            }
+            e[f] = h;
+            // The call is static, so it goes through the PrivateType rather than an instance.
+            return ((MicrophoneStruct[])(m_privateType.InvokeStatic("ProduceInnerMicrophonesArray", a, b)));
+        }
+        
+        /// <summary>
+        /// MicrophoneStruct is the public type itself, so values pass through unwrapped in both
+        /// directions.
+        /// </summary>
+        [ShadowingAttribute("InnerMicrophoneStruct")]
+        public MicrophoneStruct InnerMicrophoneStruct
+        {
+            [ShadowingAttribute("get_InnerMicrophoneStruct@0")]
+            get
+            {
+                Type[] a = new Type[0];
+                object[] b = new object[0];
+                return ((MicrophoneStruct)(m_privateObject.Invoke("get_InnerMicrophoneStruct", a, b)));
+            }
+            [ShadowingAttribute("set_InnerMicrophoneStruct@1")]
+            set
+            {
+                Type[] a = new Type[1];
+                object[] b = new object[1];
+                a[0] = typeof(MicrophoneStruct);
+                b[0] = ((object)(value));
+                m_privateObject.Invoke("set_InnerMicrophoneStruct", a, b);
+            }
+        }
+
+        /// <summary>
+        /// DevReadings is a private field read and written directly. No property logic in the
+        /// target runs.
+        /// </summary>
+        [ShadowingAttribute("DevReadings")]
+        public float[] DevReadings
+        {
+            get
+            {
+                object a;
+                a = m_privateObject.GetField("DevReadings");
+                if ((a == null))
+                {
+                    a = ((float[])(a));
+                }
+                return ((float[])(a));
+            }
+            set
+            {
+                m_privateObject.SetField("DevReadings", ((object)(value)));
+            }
+        }
+    }
+}
+
+namespace EldaVan.Material
+{
+    using Microsoft.VisualStudio.TestTools.UnitTesting;
+    using System;
+    
+    
+    [ShadowingAttribute("EldaVan.Material.Range")]
+    public class Range_Accessor : BaseShadow
+    {
+        
+        protected static PrivateType m_privateType;
+        
+        static Range_Accessor()
+        {
+            m_privateType = new PrivateType("EldaVan, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "EldaVan.Material.Range");
+        }
+        
+        public Range_Accessor(PrivateObject a) : 
+                base(a)
+        {
+        }
+        
+        public static PrivateType ShadowedType
+        {
+            get
+            {
+                return m_privateType;
+            }
+        }
+        
+        public static Range_Accessor AttachShadow(object a)
+        {
+            return new Range_Accessor(new PrivateObject(a, m_privateType));
+        }
+        
+        [ShadowingAttribute("Min")]
+        public float Min
+        {
+            [ShadowingAttribute("get_Min@0")]
+            get
+            {
+                Type[] a = new Type[0];
+                object[] b = new object[0];
+                return ((float)(m_privateObject.Invoke("get_Min", a, b)));
+            }
+        }
+        
+        [ShadowingAttribute("Max")]
+        public float Max
+        {
+            [ShadowingAttribute("get_Max@0")]
+            get
+            {
+                Type[] a = new Type[0];
+                object[] b = new object[0];
+                return ((float)(m_privateObject.Invoke("get_Max", a, b)));
+            }
+        }
+        
+        /// <summary>
+        /// Span comes from the target's own getter. Tests can compare it against the raw _min and
+        /// _max fields.
+        /// </summary>
+        [ShadowingAttribute("Span")]
+        public float Span
+        {
+            [ShadowingAttribute("get_Span@0")]
+            get
+            {
+                Type[] a = new Type[0];
+                object[] b = new object[0];
+                return ((float)(m_privateObject.Invoke("get_Span", a, b)));
+            }
+        }
+        
+        [ShadowingAttribute("_min")]
+        public float _min
+        {
+            get
+            {
+                return ((float)(m_privateObject.GetField("_min")));
+            }
+        }
+        
+        [ShadowingAttribute("_max")]
+        public float _max
+        {
+            get
+            {
+                return ((float)(m_privateObject.GetField("_max")));
+            }
+        }
+    }
+}
+
+namespace EldaVan.GPU
+{
+    using Microsoft.VisualStudio.TestTools.UnitTesting;
+    using System;
+    
+    
+    [ShadowingAttribute("EldaVan.GPU.MicrophoneStruct")]
+    public class MicrophoneStruct_Accessor : BaseShadow
+    {
+        
+        protected static PrivateType m_privateType;
+        
+        static MicrophoneStruct_Accessor()
+        {
+            m_privateType = new PrivateType("EldaVan, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "EldaVan.GPU.MicrophoneStruct");
+        }
+        
+        public MicrophoneStruct_Accessor(PrivateObject a) : 
+                base(a)
+        {
+        }
+        
+        /// <summary>
+        /// A null argument array selects the parameterless constructor.
+        /// </summary>
+        public MicrophoneStruct_Accessor() : 
+                base(new PrivateObject(m_privateType.ReferencedType, ((object[])(null))))
+        {
+        }
+        
+        public static PrivateType ShadowedType
+        {
+            get
+            {
+                return m_privateType;
+            }
+        }
+        
+        public static MicrophoneStruct_Accessor AttachShadow(object a)
+        {
+            return new MicrophoneStruct_Accessor(new PrivateObject(a, m_privateType));
+        }
+        
+        [ShadowingAttribute("X")]
+        public int X
+        {
+            get
+            {
+                return ((int)(m_privateObject.GetField("X")));
+            }
+        }
+        
+        [ShadowingAttribute("Y")]
+        public int Y
+        {
+            get
+            {
+                return ((int)(m_privateObject.GetField("Y")));
+            }
+        }
+        
+        [ShadowingAttribute("Z")]
+        public int Z
+        {
+            get
+            {
+                return ((int)(m_privateObject.GetField("Z")));
+            }
+        }
+    }
+
+    [ShadowingAttribute("EldaVan.GPU.CudaSettings")]
+    public class CudaSettings_Accessor : BaseShadow
+    {
+        
+        protected static PrivateType m_privateType;
+
+        static CudaSettings_Accessor()
+        {
+            m_privateType = new PrivateType("EldaVan, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "EldaVan.GPU.CudaSettings");
+        }
+        
+        public CudaSettings_Accessor(PrivateObject a) : 
+                base(a)
+        {
+        }
+        
+        public CudaSettings_Accessor() : 
+                base(new PrivateObject(m_privateType.ReferencedType, ((object[])(null))))
+        {
+        }
+        
+        public static PrivateType ShadowedType
+        {
+            get
+            {
+                return m_privateType;
+            }
+        }
+        
+        public static CudaSettings_Accessor AttachShadow(object a)
+        {
+            return new CudaSettings_Accessor(new PrivateObject(a, m_privateType));
+        }
+        
+        /// <summary>
+        /// BlockDim is read as a static field, so no instance of the settings type is needed.
+        /// </summary>
+        [ShadowingAttribute("BlockDim")]
+        public static int BlockDim
+        {
+            get
+            {
+                return ((int)(m_privateType.GetStaticField("BlockDim")));
+            }
+        }
+    }
+}
+
+namespace EldaVan
+{
+    using Cudafy;
+    using Cudafy.Host;
+    using Microsoft.VisualStudio.TestTools.UnitTesting;
+    using EldaVan;
+    using EldaVan.GPU;
+    using System;
+    using System.Windows.Forms;
+    
+    
+    [ShadowingAttribute("EldaVan.DumbDraw")]
+    public class DumbDraw_Accessor : BaseShadow
+    {
+        
+        protected static PrivateType m_privateType;
+        
+        static DumbDraw_Accessor()
+        {
+            m_privateType = new PrivateType("EldaVan, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "EldaVan.DumbDraw");
+        }
+        
+        public DumbDraw_Accessor(PrivateObject a) : 
+                base(a)
+        {
+        }
+        
+        public static PrivateType ShadowedType
+        {
+            get
+            {
+                return m_privateType;
+            }
+        }
+        
+        public static DumbDraw_Accessor AttachShadow(object a)
+        {
+            return new DumbDraw_Accessor(new PrivateObject(a, m_privateType));
+        }
+        
+        [ShadowingAttribute("DisplaySettingsChanged@0")]
+        public void DisplaySettingsChanged()
+        {
+            Type[] a = new Type[0];
+            object[] b = new object[0];
+            m_privateObject.Invoke("DisplaySettingsChanged", a, b);
+        }
+        
+        [ShadowingAttribute("Launch@0")]
+        public void Launch()
+        {
+            Type[] a = new Type[0];
+            object[] b = new object[0];
+            m_privateObject.Invoke("Launch", a, b);
+        }
+        
+        /// <summary>
+        /// This is the kernel entry point. It is called here on the host with a caller-supplied
+        /// GThread, so tests run its body without launching on the GPU.
+        /// </summary>
+        [ShadowingAttribute("DumbDrawKernel@12")]
+        public static void DumbDrawKernel(GThread thread, float[,,] p, float[,,] horiz, float[,,] vert, float[,,] zData, byte[,,] dest, byte[,,] mat, float scalePressure, float scaleBoth, int displaySlice, int sliceDimension, KindExtent imgEx)
+        {
+            // All twelve types must match the kernel signature in order. A mismatch at any
+            // position makes the lookup fail.
+            Type[] a = new Type[12];
+            object[] b = new object[12];
+            a[0] = typeof(GThread);
+            a[1] = typeof(float[,,]);
+            a[2] = typeof(float[,,]);
+            a[3] = typeof(float[,,]);
+            a[4] = typeof(float[,,]);
+            a[5] = typeof(byte[,,]);
+            a[6] = typeof(byte[,,]);
+            a[7] = typeof(float);
+            a[8] = typeof(float);
+            a[9] = typeof(int);
+            a[10] = typeof(int);
+            // KindExtent is passed as its own type, with no shadow unwrapping.
+            a[11] = typeof(KindExtent);
+            b[0] = thread;
+            b[1] = p;
+            b[2] = horiz;
+            b[3] = vert;
+            b[4] = zData;
+            b[5] = dest;
+            b[6] = mat;
+            b[7] = ((object)(scalePressure));
+            b[8] = ((object)(scaleBoth));
+            b[9] = ((object)(displaySlice));
+            b[10] = ((object)(sliceDimension));
+            b[11] = ((object)(imgEx));
+            // Static invoke with no instance, matching the kernel's static declaration.
+            m_privateType.InvokeStatic("DumbDrawKernel", a, b);
+        }
+        
+        [ShadowingAttribute("CopyToHost@0")]
+        public void CopyToHost()
+        {
+            Type[] a = new Type[0];
+            object[] b = new object[0];
+            m_privateObject.Invoke("CopyToHost", a, b);
+        }
+        
+        /// <summary>
+        /// Image bytes come back through the public getter. _destinationImage below reads the same
+        /// data from the raw field instead.
+        /// </summary>
+        [ShadowingAttribute("DestinationImage")]
+        public byte[,,] DestinationImage
+        {
+            [ShadowingAttribute("get_DestinationImage@0")]
+            get
+            {
+                Type[] a = new Type[0];
+                object[] b = new object[0];
+                return ((byte[,,])(m_privateObject.Invoke("get_DestinationImage", a, b)));
+            }
+        }
+        
+        [ShadowingAttribute("_gpu")]
+        public GPGPU _gpu
+        {
+            get
+            {
+                return ((GPGPU)(m_privateObject.GetField("_gpu")));
+            }
+        }
+        
+        [ShadowingAttribute("_destinationImage")]
+        public byte[,,] _destinationImage
+        {
+            get
+            {
+                object a;
+                a = m_privateObject.GetField("_destinationImage");
+                if ((a == null))
+                {
+                    a = ((byte[,,])(a));
+                }
+                return ((byte[,,])(a));
+            }
+            set
+            {
+                m_privateObject.SetField("_destinationImage", ((object)(value)));
+            }
+        }
+        
+        /// <summary>
+        /// This field is the device-side counterpart of _destinationImage. Replacing it from a test
+        /// changes the buffer that the instance uses from then on.
+        /// </summary>
+        [ShadowingAttribute("_devDestinationImage")]
+        public byte[,,] _devDestinationImage
+        {
+            get
+            {
+                object a;
+                a = m_privateObject.GetField("_devDestinationImage");
+                if ((a == null))
+                {
+                    a = ((byte[,,])(a));
+                }
+                return ((byte[,,])(a));
+            }
+            set
+            {
+                m_privateObject.SetField("_devDestinationImage", ((object)(value)));
+            }
+        }
+        
+        [ShadowingAttribute("_simulationSpace")]
+        public CSimulationSpace_Accessor _simulationSpace
+        {
+            get
+            {
+                object a;
+                a = m_privateObject.GetField("_simulationSpace");
+                // Wrapped in its own accessor when present, so tests can reach the simulation
+                // space's private members.
+                return ((CSimulationSpace_Accessor)((a == null) ? ((CSimulationSpace_Accessor)(a)) : CSimulationSpace_Accessor.AttachShadow(a)));
+            }
+        }
+        
+        [ShadowingAttribute("_displaySettings")]
+        public DisplaySettings_Accessor _displaySettings
+        {
+            get
+            {
+                object a;
+                a = m_privateObject.GetField("_displaySettings");
+                return ((DisplaySettings_Accessor)((a == null) ? ((DisplaySettings_Accessor)(a)) : DisplaySettings_Accessor.AttachShadow(a)));
+            }
+        }
+        
+        [ShadowingAttribute("_imageW")]
+        public int _imageW
+        {
+            get
+            {
+                return ((int)(m_privateObject.GetField("_imageW")));
+            }
+            set
+            {
+                m_privateObject.SetField("_imageW", ((object)(value)));
+            }
+        }
+        
+        [ShadowingAttribute("_iHeight")]
+        public int _iHeight
+        {
+            get
+            {
+                return ((int)(m_privateObject.GetField("_iHeight")));
+            }
+            set
+            {
+                m_privateObject.SetField("_iHeight", ((object)(value)));
+            }
+        }
+        
+        /// <summary>
+        /// This is a static field shared by all instances.
+        /// </summary>
+        [ShadowingAttribute("Types")]
+        public static Type[] Types
+        {
+            get
+            {
+                object a;
+                a = m_privateType.GetStaticField("Types");
+                if ((a == null))
+                {
+                    a = ((Type[])(a));
+                }
+                return ((Type[])(a));
+            }
+        }
+        
+        [ShadowingAttribute("Four")]
+        public static int Four
+        {
+            get
+            {
+                return ((int)(m_privateType.GetStaticField("Four")));
+            }
+        }
+    }
+}

@@ -1,0 +1,376 @@
+namespace EldaVan
+{
+    using Cudafy;
+    using Cudafy.Host;
+    using Cudafy.Translator;
+    using Microsoft.VisualStudio.TestTools.UnitTesting;
+    using EldaVan;
+    using EldaVan.GPU;
+    using EldaVan.Material;
+    using System;
+    using System.Windows.Forms;
+    
+    
+    [ShadowingAttribute("EldaVan.FDTDGridSpecStruct")]
+    public class FDTDGridSpecStruct_Accessor : BaseShadow
+    {
+        protected static PrivateType m_privateType;
+        
+        static FDTDGridSpecStruct_Accessor()
+        {
+            // The type is looked up by its full assembly name and type name. A changed assembly
+            // version, a changed namespace or a renamed type shows up as a runtime load failure in
+            // the static constructor.
+            m_privateType = new PrivateType("EldaVan, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "EldaVan.FDTDGridSpecStruct");
+        }
+        
+        /// <summary>
+        /// Wraps an existing PrivateObject. The shadow then reads and writes that same target
+        /// instance.
+        /// </summary>
+        public FDTDGridSpecStruct_Accessor(PrivateObject a) : 
+                base(a)
+        {
+        }
+        
+        /// <summary>
+        /// A null argument array selects the target's parameterless constructor.
+        /// </summary>
+        public FDTDGridSpecStruct_Accessor() : 
+                base(new PrivateObject(m_privateType.ReferencedType, ((object[])(null))))
+        {
+        }
+        
+        public static PrivateType ShadowedType
+        {
+            get
+            {
+                return m_privateType;
+            }
+        }
+        
+        /// <summary>
+        /// Binds a shadow to an object that already exists, such as one returned by another
+        /// accessor.
+        /// </summary>
+        public static FDTDGridSpecStruct_Accessor AttachShadow(object a)
+        {
+            return new FDTDGridSpecStruct_Accessor(new PrivateObject(a, m_privateType));
+        }
+        
+        /// <summary>
+        /// The text after '@' is the parameter count of the shadowed member. It must stay in step
+        /// with the Type array passed to Invoke.
+        /// </summary>
+        [ShadowingAttribute("GetRank@0")]
+        public int GetRank()
+        {
+            // An empty Type array picks the parameterless overload. With it, a later overload of
+            // the same name taking arguments does not make the call ambiguous.
+            Type[] a = new Type[0];
+            object[] b = new object[0];
+            return ((int)(m_privateObject.Invoke("GetRank", a, b)));
+        }
+        
+        [ShadowingAttribute("GetX@0")]
+        public int GetX()
+        {
+            Type[] a = new Type[0];
+            object[] b = new object[0];
+            return ((int)(m_privateObject.Invoke("GetX", a, b)));
+        }
+        
+        /// <summary>
+        /// The getter is invoked by its compiled accessor name "get_X", not by the property name.
+        /// </summary>
+        [ShadowingAttribute("X")]
+        public int X
+        {
+            [ShadowingAttribute("get_X@0")]
+            get
+            {
+                Type[] a = new Type[0];
+                object[] b = new object[0];
+                return ((int)(m_privateObject.Invoke("get_X", a, b)));
+            }
+        }
+        
+        [ShadowingAttribute("Y")]
+        public int Y
+        {
+            [ShadowingAttribute("get_Y@0")]
+            get
+            {
+                Type[] a = new Type[0];
+                object[] b = new object[0];
+                return ((int)(m_privateObject.Invoke("get_Y", a, b)));
+            }
+        }
+        
+        [ShadowingAttribute("GetY@0")]
+        public int GetY()
+        {
+            Type[] a = new Type[0];
+            object[] b = new object[0];
+            return ((int)(m_privateObject.Invoke("GetY", a, b)));
+        }
+        
+        [ShadowingAttribute("GetZ@0")]
+        public int GetZ()
+        {
+            Type[] a = new Type[0];
+            object[] b = new object[0];
+            return ((int)(m_privateObject.Invoke("GetZ", a, b)));
+        }
+        
+        [ShadowingAttribute("Z")]
+        public int Z
+        {
+            [ShadowingAttribute("get_Z@0")]
+            get
+            {
+                Type[] a = new Type[0];
+                object[] b = new object[0];
+                return ((int)(m_privateObject.Invoke("get_Z", a, b)));
+            }
+        }
+        
+        [ShadowingAttribute("Rank")]
+        public int Rank
+        {
+            get
+            {
+                // Rank is read as a field here, while the grid spec wrapper exposes Rank as a
+                // property. The two accessors must not be swapped.
+                return ((int)(m_privateObject.GetField("Rank")));
+            }
+            set
+            {
+                m_privateObject.SetField("Rank", ((object)(value)));
+            }
+        }
+        
+        [ShadowingAttribute("Dimensions")]
+        public int[] Dimensions
+        {
+            get
+            {
+                object a;
+                a = m_privateObject.GetField("Dimensions");
+                if ((a == null))
+                {
+                    a = ((int[])(a));
+                }
+                // The cast passes null through unchanged, so a missing array comes back as null
+                // rather than throwing.
+                return ((int[])(a));
+            }
+            set
+            {
+                m_privateObject.SetField("Dimensions", ((object)(value)));
+            }
+        }
+    }
+
+    [ShadowingAttribute("EldaVan.FDTDGridSpec")]
+    public class FDTDGridSpec_Accessor : BaseShadow
+    {
+        
+        protected static PrivateType m_privateType;
+        
+        static FDTDGridSpec_Accessor()
+        {
+            m_privateType = new PrivateType("EldaVan, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "EldaVan.FDTDGridSpec");
+        }
+        
+        public FDTDGridSpec_Accessor(PrivateObject a) : 
+                base(a)
+        {
+        }
+        
+        public static PrivateType ShadowedType
+        {
+            get
+            {
+                return m_privateType;
+            }
+        }
+
+        public static FDTDGridSpec_Accessor AttachShadow(object a)
+        {
+            return new FDTDGridSpec_Accessor(new PrivateObject(a, m_privateType));
+        }
+
+        [ShadowingAttribute("Struct")]
+        public FDTDGridSpecStruct_Accessor Struct
+        {
+            [ShadowingAttribute("get_Struct@0")]
+            get
+            {
+                Type[] a = new Type[0];
+                object[] b = new object[0];
+                object c;
+                c = m_privateObject.Invoke("get_Struct", a, b);
+                // A null result stays null. Otherwise the returned object is wrapped so tests can
+                // reach its private members.
+                return ((FDTDGridSpecStruct_Accessor)((c == null) ? ((FDTDGridSpecStruct_Accessor)(c)) : FDTDGridSpecStruct_Accessor.AttachShadow(c)));
+            }
+        }
+        
+        [ShadowingAttribute("Dimensions")]
+        public int[] Dimensions
+        {
+            [ShadowingAttribute("get_Dimensions@0")]
+            get
+            {
+                Type[] a = new Type[0];
+                object[] b = new object[0];
+                return ((int[])(m_privateObject.Invoke("get_Dimensions", a, b)));
+            }
+            [ShadowingAttribute("set_Dimensions@1")]
+            set
+            {
+                // One slot each for the parameter type and the argument. The declared int[] type
+                // is what selects the setter overload.
+                Type[] a = new Type[1];
+                object[] b = new object[1];
+                a[0] = typeof(int[]);
+                b[0] = value;
+                m_privateObject.Invoke("set_Dimensions", a, b);
+            }
+        }
+        
+        [ShadowingAttribute("Rank")]
+        public int Rank
+        {
+            [ShadowingAttribute("get_Rank@0")]
+            get
+            {
+                Type[] a = new Type[0];
+                object[] b = new object[0];
+                return ((int)(m_privateObject.Invoke("get_Rank", a, b)));
+            }
+            [ShadowingAttribute("set_Rank@1")]
+            set
+            {
+                Type[] a = new Type[1];
+                object[] b = new object[1];
+                a[0] = typeof(int);
+                // Value-type arguments are boxed into the object array before the reflective call.
+                b[0] = ((object)(value));
+                m_privateObject.Invoke("set_Rank", a, b);
+            }
+        }
+        
+        [ShadowingAttribute("X")]
+        public int X
+        {
+            [ShadowingAttribute("get_X@0")]
+            get
+            {
+                Type[] a = new Type[0];
+                object[] b = new object[0];
+                return ((int)(m_privateObject.Invoke("get_X", a, b)));
+            }
+            [ShadowingAttribute("set_X@1")]
+            set
+            {
+                Type[] a = new Type[1];
+                object[] b = new object[1];
+                a[0] = typeof(int);
+                b[0] = ((object)(value));
+                m_privateObject.Invoke("set_X", a, b);
+            }
+        }
+        
+        [ShadowingAttribute("Y")]
+        public int Y
+        {
+            [ShadowingAttribute("get_Y@0")]
+            get
+            {
+                Type[] a = new Type[0];
+                object[] b = new object[0];
+                return ((int)(m_privateObject.Invoke("get_Y", a, b)));
+            }
+            [ShadowingAttribute("set_Y@1")]
+            set
+            {
+                Type[] a = new Type[1];
+                object[] b = new object[1];
+                a[0] = typeof(int);
+                b[0] = ((object)(value));
+                m_privateObject.Invoke("set_Y", a, b);
+            }
+        }
+        
+        [ShadowingAttribute("Z")]
+        public int Z
+        {
+            [ShadowingAttribute("get_Z@0")]
+            get
+            {
+                Type[] a = new Type[0];
+                object[] b = new object[0];
+                return ((int)(m_privateObject.Invoke("get_Z", a, b)));
+            }
+            [ShadowingAttribute("set_Z@1")]
+            set
+            {
+                Type[] a = new Type[1];
+                object[] b = new object[1];
+                a[0] = typeof(int);
+                b[0] = ((object)(value));
+                m_privateObject.Invoke("set_Z", a, b);
+            }
+        }
+
+        /// <summary>
+        /// ToDim3 returns a Cudafy dim3, so the result is unboxed directly and no shadow is needed.
+        /// </summary>
+        [ShadowingAttribute("ToDim3@0")]
+        public dim3 ToDim3()
+        {
+            Type[] a = new Type[0];
+            object[] b = new object[0];
+            return ((dim3)(m_privateObject.Invoke("ToDim3", a, b)));
+        }
+
+        [ShadowingAttribute("_internalStruct")]
+        public FDTDGridSpecStruct_Accessor _internalStruct
+        {
+            get
+            {
+                object a;
+                a = m_privateObject.GetField("_internalStruct");
+                // The field value is wrapped only when it is present, so a null field reads back
+                // as null.
+                return ((FDTDGridSpecStruct_Accessor)((a == null) ? ((FDTDGridSpecStruct_Accessor)(a)) : FDTDGridSpecStruct_Accessor.AttachShadow(a)));
+            }
+            set
+            {
+                PrivateObject b = m_privateObject;
+                string c = "_internalStruct";
+                object e = value;
+                // When value is null, the field is set to null.
+                if ((value != null))
+                {
+                    object a = e;
+                    BaseShadow d = (a as BaseShadow);
+                    if ((a is BaseShadow))
+                    {
+                        // A shadow must be unwrapped to its Target before storing. Otherwise the
+                        // accessor object itself would be written into a field of the target type
+                        // and the set would fail.
+                        e = d.Target;
+                    }
+                    else
+                    {
+                        e = a;
+                    }
+                }
+                b.SetField(c, e);
+            }
+        }
+    }
+}
