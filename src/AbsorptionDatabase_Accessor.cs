@@ -51,25 +51,34 @@ namespace EldaVan
 				Type[] paramTypes0 = new Type[0];
 				object[] paramTypes1 = new object[0];
 				object result = m_privateObject.Invoke("get_Database", paramTypes0, paramTypes1);
-				Type resultType = typeof(List<AbsorptionDatabase.DatabaseMaterialEntry>);
-				// A generic List is never a BaseShadow subclass, so this wrapping branch does not
-				// run and the cast below reinterprets the raw list.
-				if( resultType.IsSubclassOf( typeof( BaseShadow ) )) {
-					MethodInfo attachShadow = resultType.GetMethod("AttachShadow");
-					object[] attachShadowArgs = new object[1];
-					attachShadowArgs[0] = result;
-					result = attachShadow.Invoke(null, attachShadowArgs);
+				// The list holds the real entries, so each is wrapped in its own shadow, into a new
+				// list: adding to it or removing from it leaves the database's list as it is, while
+				// an entry changed through its shadow is changed in the database. A null list stays
+				// null.
+				if( result == null ) {
+					return null;
 				}
-				return (List<AbsorptionDatabase_Accessor.DatabaseMaterialEntry>) (List<AbsorptionDatabase_Accessor.DatabaseMaterialEntry>) result;
+				List<AbsorptionDatabase_Accessor.DatabaseMaterialEntry> shadows = new List<AbsorptionDatabase_Accessor.DatabaseMaterialEntry>();
+				foreach( object entry in (List<AbsorptionDatabase.DatabaseMaterialEntry>) result ) {
+					shadows.Add(AbsorptionDatabase_Accessor.DatabaseMaterialEntry.AttachShadow(entry));
+				}
+				return shadows;
 			}
 			[Shadowing("set_Database@1")]
 			set {
 				Type[] paramTypes0 = new Type[1];
 				object[] paramTypes1 = new object[1];
 				paramTypes0[0] = typeof(List<AbsorptionDatabase.DatabaseMaterialEntry>);
-				// Unwraps a shadow to its Target so the private setter receives the real object;
-				// null passes through as null and non-shadow values pass unchanged.
-				paramTypes1[0] = ( value == null ) ? null : ( ((object)value as BaseShadow) == null ) ? value : ( ((object)value as BaseShadow).Target );
+				// Each shadow is unwrapped to its Target, into a new list of the real entries that
+				// the private setter takes; null passes through as null.
+				List<AbsorptionDatabase.DatabaseMaterialEntry> entries = null;
+				if( value != null ) {
+					entries = new List<AbsorptionDatabase.DatabaseMaterialEntry>();
+					foreach( AbsorptionDatabase_Accessor.DatabaseMaterialEntry shadow in value ) {
+						entries.Add((AbsorptionDatabase.DatabaseMaterialEntry) shadow.Target);
+					}
+				}
+				paramTypes1[0] = entries;
 				m_privateObject.Invoke("set_Database", paramTypes0, paramTypes1);
 			}
 		}

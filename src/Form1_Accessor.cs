@@ -61,7 +61,7 @@ namespace EldaVan
         /// The text after @ in a shadowing name is the parameter count, used to match the overload.
         /// </summary>
         [ShadowingAttribute(@"Dispose@1")]
-        public override void Dispose(bool disposing)
+        public void Dispose(bool disposing)
         {
             object[] args = new object[] { disposing };
             // The exact Type[] selects the Dispose(bool) overload by signature. The name alone

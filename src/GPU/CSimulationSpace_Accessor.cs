@@ -190,14 +190,8 @@ namespace EldaVan.GPU
             get
             {
                 object returnValue = this.m_privateObject.GetField("TheWalls");
-                // The wrapping branch runs only when the wall type itself derives from the shadow
-                // base, so as written the raw field value is cast straight to the accessor type.
-                Type type = typeof(Wall<byte>);
-                if (type.IsSubclassOf(typeof(BaseShadow)))
-                {
-                returnValue = type.GetMethod("AttachShadow").Invoke(null, new object[]{returnValue});
-                }
-                return ((Wall_Accessor<byte>)(returnValue));
+                // The raw walls are wrapped in their own accessor; a null field stays null.
+                return ((returnValue == null) ? null : Wall_Accessor<byte>.AttachShadow(returnValue));
             }
             set
             {
@@ -277,7 +271,7 @@ namespace EldaVan.GPU
                 {
                 // A non-null array is rebuilt element by element, with each raw microphone wrapped
                 // in its own accessor.
-                returnValue = ((Microphone_Accessor[])(BaseShadow.TransferArray(returnValue, typeof(Microphone_Accessor[]), new ElementConverter(Microphone_Accessor.AttachShadow))));
+                returnValue = ((Microphone_Accessor[])(BaseShadow.TransferArray((Array)returnValue, typeof(Microphone_Accessor[]), new ElementConverter(Microphone_Accessor.AttachShadow))));
                 }
                 return ((Microphone_Accessor[])(returnValue));
             }

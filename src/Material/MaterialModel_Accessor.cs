@@ -163,7 +163,7 @@ namespace EldaVan.Material
         {
             object[] argumentValues = new object[1];
             global::System.Type[] argumentTypes = new global::System.Type[1];
-            argumentTypes[0] = typeof(global::EldaVan.Extent);
+            argumentTypes[0] = typeof(global::EldaVan.Material.Extent);
             // The accessor is unwrapped to its target before the call. A null extent is passed
             // through as null.
             argumentValues[0] = ((extent != null) ? ((object)((BaseShadow)extent).Target) : ((object)extent));

@@ -1,0 +1,121 @@
+namespace EldaVan.GPU
+{
+    using System;
+    using Microsoft.VisualStudio.TestTools.UnitTesting;
+
+    /// <summary>
+    /// Mirror of EldaVan.GPU.Wall`1. The shadowed type is generic, so the type is looked up by its
+    /// open name and closed over the accessor's own type argument.
+    /// </summary>
+    [Shadowing("EldaVan.GPU.Wall`1")]
+    public class Wall_Accessor<T> : BaseShadow
+    {
+        protected static PrivateType m_privateType;
+
+        static Wall_Accessor()
+        {
+            m_privateType = new PrivateType(Type.GetType("EldaVan.GPU.Wall`1, EldaVan, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", true).MakeGenericType(typeof(T)));
+        }
+
+        public Wall_Accessor(PrivateObject a) :
+                base(a)
+        {
+        }
+
+        public static PrivateType ShadowedType
+        {
+            get
+            {
+                return m_privateType;
+            }
+        }
+
+        public static Wall_Accessor<T> AttachShadow(object a)
+        {
+            return new Wall_Accessor<T>(new PrivateObject(a, m_privateType));
+        }
+
+        /// <summary>
+        /// Works out the adjacent-surface flags from the materials and copies both to the device.
+        /// </summary>
+        [Shadowing("Update@0")]
+        public void Update()
+        {
+            Type[] a = new Type[0];
+            object[] b = new object[0];
+            m_privateObject.Invoke("Update", a, b);
+        }
+
+        [Shadowing("FreeGPUMemory@0")]
+        public void FreeGPUMemory()
+        {
+            Type[] a = new Type[0];
+            object[] b = new object[0];
+            m_privateObject.Invoke("FreeGPUMemory", a, b);
+        }
+
+        /// <summary>
+        /// Setting it runs the target's setter, which redoes the flags on host and device.
+        /// </summary>
+        [Shadowing("AbsorbingBoundary")]
+        public bool AbsorbingBoundary
+        {
+            [Shadowing("get_AbsorbingBoundary@0")]
+            get
+            {
+                Type[] a = new Type[0];
+                object[] b = new object[0];
+                return ((bool)(m_privateObject.Invoke("get_AbsorbingBoundary", a, b)));
+            }
+            [Shadowing("set_AbsorbingBoundary@1")]
+            set
+            {
+                Type[] a = new Type[1];
+                object[] b = new object[1];
+                a[0] = typeof(bool);
+                b[0] = ((object)(value));
+                m_privateObject.Invoke("set_AbsorbingBoundary", a, b);
+            }
+        }
+
+        /// <summary>
+        /// The host materials. The array itself is returned, so a test that writes into it must
+        /// call Update for the device to see the change.
+        /// </summary>
+        [Shadowing("Material")]
+        public T[,,] Material
+        {
+            get
+            {
+                return ((T[,,])(m_privateObject.GetField("Material")));
+            }
+        }
+
+        [Shadowing("AdjacentSurfaces")]
+        public byte[,,] AdjacentSurfaces
+        {
+            get
+            {
+                return ((byte[,,])(m_privateObject.GetField("AdjacentSurfaces")));
+            }
+        }
+
+        [Shadowing("DevMaterial")]
+        public T[,,] DevMaterial
+        {
+            get
+            {
+                return ((T[,,])(m_privateObject.GetField("DevMaterial")));
+            }
+        }
+
+        [Shadowing("DevAdjacentSurfaces")]
+        public byte[,,] DevAdjacentSurfaces
+        {
+            get
+            {
+                return ((byte[,,])(m_privateObject.GetField("DevAdjacentSurfaces")));
+            }
+        }
+    }
+}
