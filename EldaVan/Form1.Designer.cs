@@ -168,7 +168,7 @@ namespace EldaVan
             this.trackBarWeight.Minimum = 40;
             this.trackBarWeight.Maximum = 140;
             this.trackBarWeight.TickFrequency = 10;
-            this.trackBarWeight.Value = 100;
+            this.trackBarWeight.Value = 80;
             this.trackBarWeight.Scroll += new System.EventHandler(this.TrackBarWeightScroll);
             // label1
             this.label1.Location = new System.Drawing.Point(10, 450);
