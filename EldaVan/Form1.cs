@@ -137,8 +137,6 @@ namespace EldaVan
             _calc = new SimpleCalc(_gpu, _simulationSpace);
             _calc.GenerationChanged += CalcGenerationChanged;
             _displaySettings = new DisplaySettings(extent);
-            _displaySettings.WeightPressureInDecibels = trackBarWeight.Value;
-            _displaySettings.WeightBothInDecibels = trackBarWeight.Value;
             _displaySettings.SliceDimension = radioButtonX.Checked ? SliceDimension.X : radioButtonY.Checked ? SliceDimension.Y : SliceDimension.Z;
             _displaySettings.SafeSetDisplaySlice(_displaySettings.NumberOfSlices / 2);
             _drawMachine = new FDTDDrawMachine(_gpu, _simulationSpace, _displaySettings);
@@ -146,6 +144,14 @@ namespace EldaVan
             settingsX.SliceDimension = SliceDimension.X;
             settingsX.SafeSetDisplaySlice(kindE.X / 2);
             _drawMachineX = new FDTDDrawMachine(_gpu, _simulationSpace, settingsX);
+            _displaySettings.Changed += () =>
+            {
+                settingsX.WeightPressureInDecibels = _displaySettings.WeightPressureInDecibels;
+                settingsX.WeightBothInDecibels = _displaySettings.WeightBothInDecibels;
+                pictureBox2.Image = _drawMachineX.Bitmap;
+            };
+            _displaySettings.WeightPressureInDecibels = trackBarWeight.Value;
+            _displaySettings.WeightBothInDecibels = trackBarWeight.Value;
             UpdateSliceTrackBar();
             textBox1.Text = string.Format(CultureInfo.InvariantCulture, "Prepared {0} x {1} x {2} cells of {3:0.###} m, time step {4:0.######} s, source {5:0} Hz.",
                 kindE.X, kindE.Y, kindE.Z, gridSettings.DX, gridSettings.DT, gridSettings.GridMaxFreq);
