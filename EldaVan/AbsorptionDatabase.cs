@@ -57,7 +57,7 @@ namespace EldaVan
 
         public List<DatabaseMaterialEntry> Database { get; set; }
 
-        /// <summary>NumberOfCoefficients numbers, or null if the line holds anything else.</summary>
+        /// <summary>NumberOfCoefficients finite numbers, or null if the line holds anything else.</summary>
         private static float[] ParseCoefficients(string line)
         {
             string[] words = line.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
@@ -65,7 +65,7 @@ namespace EldaVan
                 return null;
             var coefficients = new float[NumberOfCoefficients];
             for (int i = 0; i < words.Length; i++)
-                if (!float.TryParse(words[i], NumberStyles.Float, CultureInfo.InvariantCulture, out coefficients[i]))
+                if (!float.TryParse(words[i], NumberStyles.Float, CultureInfo.InvariantCulture, out coefficients[i]) || float.IsNaN(coefficients[i]) || float.IsInfinity(coefficients[i]))
                     return null;
             return coefficients;
         }

@@ -361,10 +361,10 @@ namespace EldaVan
             foreach (AbsorptionDatabase.DatabaseMaterialEntry entry in _absorptionDatabase.Database)
                 _table.Rows.Add(entry.ToArray());
             _myView = new DataView(_table);
-            _previousSearch = null;
-            Search(textBoxSearch.Text);
             form1BindingSource.DataSource = _myView;
             dataGridView1.DataSource = form1BindingSource;
+            _previousSearch = null;
+            Search(textBoxSearch.Text);
             SizeDescriptionColumn();
         }
 

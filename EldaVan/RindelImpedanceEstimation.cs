@@ -118,7 +118,8 @@ namespace EldaVan
             return ResistanceTerm(g, _acousticImpedance, ResistanceTermSolutionType.Hard);
         }
 
-        /// <summary>X² = R·G - R² - Z0² in each band; none where that is negative.</summary>
+        /// <summary>X² = R·G - R² - Z0² in each band; none where that is negative, nor at the
+        /// band used, where it is zero by R's choice.</summary>
         public void EstimateImaginaryTerms()
         {
             float r = EstimatedResistanceTerm;
@@ -127,7 +128,7 @@ namespace EldaVan
             foreach (FrequencyBand band in Enum.GetValues(typeof(FrequencyBand)))
             {
                 float squared = r * G(band, _bandCoefficients[band], z0) - r * r - z0 * z0;
-                float x = (float)Math.Sqrt(Math.Max(0, squared));
+                float x = band == _whatBandToUse ? 0 : (float)Math.Sqrt(Math.Max(0, squared));
                 _imaginaryTerms[band] = band < _whatBandToUse ? -x : x;
             }
             EstimatedImaginaryTermsArray = _imaginaryTerms.ToArray();
@@ -201,7 +202,7 @@ namespace EldaVan
                 get
                 {
                     FrequencyBand band = FrequencyBand.Band125Hz;
-                    while (this[band] != Maximum)
+                    while (band < FrequencyBand.Band1000Hz && this[band] != Maximum)
                         band++;
                     return band;
                 }
