@@ -222,32 +222,33 @@ namespace EldaVan
             // textBox1
             this.textBox1.Location = new System.Drawing.Point(200, 380);
             this.textBox1.Name = "textBox1";
-            this.textBox1.Size = new System.Drawing.Size(490, 410);
+            this.textBox1.Size = new System.Drawing.Size(360, 410);
             this.textBox1.Multiline = true;
             this.textBox1.ReadOnly = true;
             this.textBox1.ScrollBars = System.Windows.Forms.ScrollBars.Both;
             // buttonLoadAbsorptionDatabase
-            this.buttonLoadAbsorptionDatabase.Location = new System.Drawing.Point(700, 380);
+            this.buttonLoadAbsorptionDatabase.Location = new System.Drawing.Point(570, 380);
             this.buttonLoadAbsorptionDatabase.Name = "buttonLoadAbsorptionDatabase";
             this.buttonLoadAbsorptionDatabase.Size = new System.Drawing.Size(190, 26);
             this.buttonLoadAbsorptionDatabase.Text = "Load absorption database...";
             this.buttonLoadAbsorptionDatabase.Click += new System.EventHandler(this.ButtonLoadAbsorptionTextFileClick);
             // buttonFixRows
-            this.buttonFixRows.Location = new System.Drawing.Point(896, 380);
+            this.buttonFixRows.Location = new System.Drawing.Point(766, 380);
             this.buttonFixRows.Name = "buttonFixRows";
             this.buttonFixRows.Size = new System.Drawing.Size(90, 26);
             this.buttonFixRows.Text = "Fix rows";
             this.buttonFixRows.Click += new System.EventHandler(this.buttonFixRows_Click);
             // textBoxSearch
-            this.textBoxSearch.Location = new System.Drawing.Point(992, 382);
+            this.textBoxSearch.Location = new System.Drawing.Point(862, 382);
             this.textBoxSearch.Name = "textBoxSearch";
-            this.textBoxSearch.Size = new System.Drawing.Size(198, 22);
+            this.textBoxSearch.Size = new System.Drawing.Size(328, 22);
             this.textBoxSearch.TextChanged += new System.EventHandler(this.textBoxSearch_TextChanged);
             this.textBoxSearch.KeyUp += new System.Windows.Forms.KeyEventHandler(this.TextBoxSearchKeyUp);
             // dataGridView1
-            this.dataGridView1.Location = new System.Drawing.Point(700, 412);
+            this.dataGridView1.Location = new System.Drawing.Point(570, 412);
             this.dataGridView1.Name = "dataGridView1";
-            this.dataGridView1.Size = new System.Drawing.Size(490, 378);
+            this.dataGridView1.Size = new System.Drawing.Size(620, 378);
+            this.dataGridView1.RowHeadersVisible = false;
             this.dataGridView1.AllowUserToAddRows = false;
             this.dataGridView1.ReadOnly = true;
             this.dataGridView1.Resize += new System.EventHandler(this.dataGridView1_Resize);

@@ -363,6 +363,10 @@ namespace EldaVan
             _myView = new DataView(_table);
             form1BindingSource.DataSource = _myView;
             dataGridView1.DataSource = form1BindingSource;
+            foreach (DataGridViewColumn column in dataGridView1.Columns)
+                if (column.ValueType == typeof(float))
+                    column.DefaultCellStyle.Format = "G4";
+            dataGridView1.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
             _previousSearch = null;
             Search(textBoxSearch.Text);
             SizeDescriptionColumn();
