@@ -152,7 +152,7 @@ namespace EldaVan.Tests
                 g.Width = 200;
                 Assert.Equal(description.MinimumWidth, description.Width);
                 g.Width = 1100;
-                int used = g.RowHeadersWidth + g.Columns.Cast<DataGridViewColumn>().Sum(c => c.Width + c.DividerWidth);
+                int used = (g.RowHeadersVisible ? g.RowHeadersWidth : 0) + g.Columns.Cast<DataGridViewColumn>().Sum(c => c.Width + c.DividerWidth);
                 Assert.InRange(g.ClientSize.Width - used, 0, SystemInformation.VerticalScrollBarWidth);
                 int before = description.Width;
                 g.Width += 100;
