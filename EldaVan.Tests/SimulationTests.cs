@@ -327,7 +327,7 @@ namespace EldaVan.Tests
             Assert.Equal("float x", SuperCudafier_Accessor.Replace("float x", null));
 
             CudafyModule module = SuperCudafier_Accessor.Cudafy(SimpleCalc.Types, replace);
-            Assert.Contains("RunSimpleCalcRun", module.SourceCode.Replace("SimpleCalcRun", "RunSimpleCalcRun"));
+            Assert.Contains("void SimpleCalcRun(", module.SourceCode);
             Assert.DoesNotContain("Kernel", module.SourceCode);
         }
 

@@ -55,14 +55,8 @@ namespace EldaVan
         /// <summary>Resizes the image if the plane changed, then redraws into DestinationImage.</summary>
         public void DisplaySettingsChanged()
         {
-            int width, height;
-            FDTDDrawMachine.ImageSize(_simulationSpace.KindE, _displaySettings.SliceDimensionInt, out width, out height);
-            if (width != _imageW || height != _iHeight)
-            {
-                _gpu.Free(_devDestinationImage);
-                _devDestinationImage = FDTDDrawMachine.AllocateImage(_gpu, _simulationSpace.KindE, _displaySettings, out _imageW, out _iHeight);
+            if (FDTDDrawMachine.ResizeImage(_gpu, _simulationSpace.KindE, _displaySettings, ref _devDestinationImage, ref _imageW, ref _iHeight))
                 _destinationImage = new byte[_iHeight, _imageW, Four];
-            }
             Launch();
             CopyToHost();
         }

@@ -63,13 +63,7 @@ namespace EldaVan
         /// <summary>Resizes the image if the plane changed, then redraws.</summary>
         public void DisplaySettingsChanged()
         {
-            int width, height;
-            ImageSize(_simulationSpace.KindE, _displaySettings.SliceDimensionInt, out width, out height);
-            if (width != _imageW || height != _iHeight)
-            {
-                _gpu.Free(_devDestinationImage);
-                _devDestinationImage = AllocateImage(_gpu, _simulationSpace.KindE, _displaySettings, out _imageW, out _iHeight);
-            }
+            ResizeImage(_gpu, _simulationSpace.KindE, _displaySettings, ref _devDestinationImage, ref _imageW, ref _iHeight);
             Launch();
         }
 
@@ -99,6 +93,18 @@ namespace EldaVan
         {
             ImageSize(space, displaySettings.SliceDimensionInt, out width, out height);
             return gpu.Allocate<byte>(height, width, Four);
+        }
+
+        /// <summary>Allocates the image anew if the plane of the slice changed; true if it did.</summary>
+        internal static bool ResizeImage(GPGPU gpu, KindExtent space, DisplaySettings displaySettings, ref byte[,,] devImage, ref int width, ref int height)
+        {
+            int newWidth, newHeight;
+            ImageSize(space, displaySettings.SliceDimensionInt, out newWidth, out newHeight);
+            if (newWidth == width && newHeight == height)
+                return false;
+            gpu.Free(devImage);
+            devImage = AllocateImage(gpu, space, displaySettings, out width, out height);
+            return true;
         }
 
         /// <summary>One thread a pixel: the field's colour, then the marks of the sources and microphones.</summary>

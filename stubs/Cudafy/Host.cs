@@ -21,7 +21,7 @@ namespace Cudafy.Host
 
     public static class CudafyHost
     {
-        public static GPGPU GetDevice(eGPUType type = eGPUType.Emulator, int deviceId = 0)
+        public static GPGPU GetDevice(eGPUType type, int deviceId)
         {
             return new GPGPU();
         }
