@@ -139,10 +139,15 @@ namespace EldaVan
             _displaySettings = new DisplaySettings(extent);
             _displaySettings.SliceDimension = radioButtonX.Checked ? SliceDimension.X : radioButtonY.Checked ? SliceDimension.Y : SliceDimension.Z;
             _displaySettings.SafeSetDisplaySlice(_displaySettings.NumberOfSlices / 2);
-            _drawMachine = new FDTDDrawMachine(_gpu, _simulationSpace, _displaySettings);
             var settingsX = new DisplaySettings(extent);
             settingsX.SliceDimension = SliceDimension.X;
             settingsX.SafeSetDisplaySlice(kindE.X / 2);
+            foreach (DisplaySettings settings in new[] { _displaySettings, settingsX })
+            {
+                settings.WeightPressureInDecibels = trackBarWeight.Value;
+                settings.WeightBothInDecibels = trackBarWeight.Value;
+            }
+            _drawMachine = new FDTDDrawMachine(_gpu, _simulationSpace, _displaySettings);
             _drawMachineX = new FDTDDrawMachine(_gpu, _simulationSpace, settingsX);
             _displaySettings.Changed += () =>
             {
@@ -150,8 +155,6 @@ namespace EldaVan
                 settingsX.WeightBothInDecibels = _displaySettings.WeightBothInDecibels;
                 pictureBox2.Image = _drawMachineX.Bitmap;
             };
-            _displaySettings.WeightPressureInDecibels = trackBarWeight.Value;
-            _displaySettings.WeightBothInDecibels = trackBarWeight.Value;
             UpdateSliceTrackBar();
             textBox1.Text = string.Format(CultureInfo.InvariantCulture, "Prepared {0} x {1} x {2} cells of {3:0.###} m, time step {4:0.######} s, source {5:0} Hz.",
                 kindE.X, kindE.Y, kindE.Z, gridSettings.DX, gridSettings.DT, gridSettings.GridMaxFreq);
