@@ -4,6 +4,7 @@ namespace EldaVan.Tests
     using System.ComponentModel;
     using System.Data;
     using System.IO;
+    using System.Linq;
     using Xunit;
     using Air = EldaVan.GPU.AirIntrinsicProperties_Accessor;
     using Band = EldaVan.RindelImpedanceEstimation.FrequencyBand;
@@ -45,8 +46,9 @@ namespace EldaVan.Tests
                     var w = Form1_Accessor.AttachShadow(form);
                     Form1_Accessor._openAbsorptionTextFileDialog.FileName = path;
                     w.OpenAbsorptionTextFileDialogFileOk(Form1_Accessor._openAbsorptionTextFileDialog, new CancelEventArgs());
+                    w._absorptionDatabase.Database = Enumerable.Reverse(w._absorptionDatabase.Database).ToList();
                     w.buttonFixRows.PerformClick();
-                    var types = new[] { Kind.Porous, Kind.Membrane, Kind.Resonator };
+                    var types = new[] { Kind.Resonator, Kind.Membrane, Kind.Porous };
                     var entries = w._absorptionDatabase.Database;
                     Assert.Equal(3, entries.Count);
                     for (int i = 0; i < 3; i++)
