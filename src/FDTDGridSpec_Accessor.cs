@@ -67,17 +67,17 @@ namespace EldaVan
         {
             // An empty Type array picks the parameterless overload. With it, a later overload of
             // the same name taking arguments does not make the call ambiguous.
-            Type[] a = new Type[0];
-            object[] b = new object[0];
-            return ((int)(m_privateObject.Invoke("GetRank", a, b)));
+            Type[] paramTypes = new Type[0];
+            object[] paramValues = new object[0];
+            return ((int)(m_privateObject.Invoke("GetRank", paramTypes, paramValues)));
         }
         
         [ShadowingAttribute("GetX@0")]
         public int GetX()
         {
-            Type[] a = new Type[0];
-            object[] b = new object[0];
-            return ((int)(m_privateObject.Invoke("GetX", a, b)));
+            Type[] paramTypes = new Type[0];
+            object[] paramValues = new object[0];
+            return ((int)(m_privateObject.Invoke("GetX", paramTypes, paramValues)));
         }
         
         /// <summary>
@@ -89,9 +89,9 @@ namespace EldaVan
             [ShadowingAttribute("get_X@0")]
             get
             {
-                Type[] a = new Type[0];
-                object[] b = new object[0];
-                return ((int)(m_privateObject.Invoke("get_X", a, b)));
+                Type[] paramTypes = new Type[0];
+                object[] paramValues = new object[0];
+                return ((int)(m_privateObject.Invoke("get_X", paramTypes, paramValues)));
             }
         }
         
@@ -101,26 +101,26 @@ namespace EldaVan
             [ShadowingAttribute("get_Y@0")]
             get
             {
-                Type[] a = new Type[0];
-                object[] b = new object[0];
-                return ((int)(m_privateObject.Invoke("get_Y", a, b)));
+                Type[] paramTypes = new Type[0];
+                object[] paramValues = new object[0];
+                return ((int)(m_privateObject.Invoke("get_Y", paramTypes, paramValues)));
             }
         }
         
         [ShadowingAttribute("GetY@0")]
         public int GetY()
         {
-            Type[] a = new Type[0];
-            object[] b = new object[0];
-            return ((int)(m_privateObject.Invoke("GetY", a, b)));
+            Type[] paramTypes = new Type[0];
+            object[] paramValues = new object[0];
+            return ((int)(m_privateObject.Invoke("GetY", paramTypes, paramValues)));
         }
         
         [ShadowingAttribute("GetZ@0")]
         public int GetZ()
         {
-            Type[] a = new Type[0];
-            object[] b = new object[0];
-            return ((int)(m_privateObject.Invoke("GetZ", a, b)));
+            Type[] paramTypes = new Type[0];
+            object[] paramValues = new object[0];
+            return ((int)(m_privateObject.Invoke("GetZ", paramTypes, paramValues)));
         }
         
         [ShadowingAttribute("Z")]
@@ -129,9 +129,9 @@ namespace EldaVan
             [ShadowingAttribute("get_Z@0")]
             get
             {
-                Type[] a = new Type[0];
-                object[] b = new object[0];
-                return ((int)(m_privateObject.Invoke("get_Z", a, b)));
+                Type[] paramTypes = new Type[0];
+                object[] paramValues = new object[0];
+                return ((int)(m_privateObject.Invoke("get_Z", paramTypes, paramValues)));
             }
         }
         
@@ -155,15 +155,9 @@ namespace EldaVan
         {
             get
             {
-                object a;
-                a = m_privateObject.GetField("Dimensions");
-                if ((a == null))
-                {
-                    a = ((int[])(a));
-                }
                 // The cast passes null through unchanged, so a missing array comes back as null
                 // rather than throwing.
-                return ((int[])(a));
+                return ((int[])(m_privateObject.GetField("Dimensions")));
             }
             set
             {
@@ -207,13 +201,12 @@ namespace EldaVan
             [ShadowingAttribute("get_Struct@0")]
             get
             {
-                Type[] a = new Type[0];
-                object[] b = new object[0];
-                object c;
-                c = m_privateObject.Invoke("get_Struct", a, b);
+                Type[] paramTypes = new Type[0];
+                object[] paramValues = new object[0];
+                object result = m_privateObject.Invoke("get_Struct", paramTypes, paramValues);
                 // A null result stays null. Otherwise the returned object is wrapped so tests can
                 // reach its private members.
-                return ((FDTDGridSpecStruct_Accessor)((c == null) ? ((FDTDGridSpecStruct_Accessor)(c)) : FDTDGridSpecStruct_Accessor.AttachShadow(c)));
+                return ((result == null) ? null : FDTDGridSpecStruct_Accessor.AttachShadow(result));
             }
         }
         
@@ -223,20 +216,20 @@ namespace EldaVan
             [ShadowingAttribute("get_Dimensions@0")]
             get
             {
-                Type[] a = new Type[0];
-                object[] b = new object[0];
-                return ((int[])(m_privateObject.Invoke("get_Dimensions", a, b)));
+                Type[] paramTypes = new Type[0];
+                object[] paramValues = new object[0];
+                return ((int[])(m_privateObject.Invoke("get_Dimensions", paramTypes, paramValues)));
             }
             [ShadowingAttribute("set_Dimensions@1")]
             set
             {
                 // One slot each for the parameter type and the argument. The declared int[] type
                 // is what selects the setter overload.
-                Type[] a = new Type[1];
-                object[] b = new object[1];
-                a[0] = typeof(int[]);
-                b[0] = value;
-                m_privateObject.Invoke("set_Dimensions", a, b);
+                Type[] paramTypes = new Type[1];
+                object[] paramValues = new object[1];
+                paramTypes[0] = typeof(int[]);
+                paramValues[0] = value;
+                m_privateObject.Invoke("set_Dimensions", paramTypes, paramValues);
             }
         }
         
@@ -246,19 +239,19 @@ namespace EldaVan
             [ShadowingAttribute("get_Rank@0")]
             get
             {
-                Type[] a = new Type[0];
-                object[] b = new object[0];
-                return ((int)(m_privateObject.Invoke("get_Rank", a, b)));
+                Type[] paramTypes = new Type[0];
+                object[] paramValues = new object[0];
+                return ((int)(m_privateObject.Invoke("get_Rank", paramTypes, paramValues)));
             }
             [ShadowingAttribute("set_Rank@1")]
             set
             {
-                Type[] a = new Type[1];
-                object[] b = new object[1];
-                a[0] = typeof(int);
+                Type[] paramTypes = new Type[1];
+                object[] paramValues = new object[1];
+                paramTypes[0] = typeof(int);
                 // Value-type arguments are boxed into the object array before the reflective call.
-                b[0] = ((object)(value));
-                m_privateObject.Invoke("set_Rank", a, b);
+                paramValues[0] = ((object)(value));
+                m_privateObject.Invoke("set_Rank", paramTypes, paramValues);
             }
         }
         
@@ -268,18 +261,18 @@ namespace EldaVan
             [ShadowingAttribute("get_X@0")]
             get
             {
-                Type[] a = new Type[0];
-                object[] b = new object[0];
-                return ((int)(m_privateObject.Invoke("get_X", a, b)));
+                Type[] paramTypes = new Type[0];
+                object[] paramValues = new object[0];
+                return ((int)(m_privateObject.Invoke("get_X", paramTypes, paramValues)));
             }
             [ShadowingAttribute("set_X@1")]
             set
             {
-                Type[] a = new Type[1];
-                object[] b = new object[1];
-                a[0] = typeof(int);
-                b[0] = ((object)(value));
-                m_privateObject.Invoke("set_X", a, b);
+                Type[] paramTypes = new Type[1];
+                object[] paramValues = new object[1];
+                paramTypes[0] = typeof(int);
+                paramValues[0] = ((object)(value));
+                m_privateObject.Invoke("set_X", paramTypes, paramValues);
             }
         }
         
@@ -289,18 +282,18 @@ namespace EldaVan
             [ShadowingAttribute("get_Y@0")]
             get
             {
-                Type[] a = new Type[0];
-                object[] b = new object[0];
-                return ((int)(m_privateObject.Invoke("get_Y", a, b)));
+                Type[] paramTypes = new Type[0];
+                object[] paramValues = new object[0];
+                return ((int)(m_privateObject.Invoke("get_Y", paramTypes, paramValues)));
             }
             [ShadowingAttribute("set_Y@1")]
             set
             {
-                Type[] a = new Type[1];
-                object[] b = new object[1];
-                a[0] = typeof(int);
-                b[0] = ((object)(value));
-                m_privateObject.Invoke("set_Y", a, b);
+                Type[] paramTypes = new Type[1];
+                object[] paramValues = new object[1];
+                paramTypes[0] = typeof(int);
+                paramValues[0] = ((object)(value));
+                m_privateObject.Invoke("set_Y", paramTypes, paramValues);
             }
         }
         
@@ -310,18 +303,18 @@ namespace EldaVan
             [ShadowingAttribute("get_Z@0")]
             get
             {
-                Type[] a = new Type[0];
-                object[] b = new object[0];
-                return ((int)(m_privateObject.Invoke("get_Z", a, b)));
+                Type[] paramTypes = new Type[0];
+                object[] paramValues = new object[0];
+                return ((int)(m_privateObject.Invoke("get_Z", paramTypes, paramValues)));
             }
             [ShadowingAttribute("set_Z@1")]
             set
             {
-                Type[] a = new Type[1];
-                object[] b = new object[1];
-                a[0] = typeof(int);
-                b[0] = ((object)(value));
-                m_privateObject.Invoke("set_Z", a, b);
+                Type[] paramTypes = new Type[1];
+                object[] paramValues = new object[1];
+                paramTypes[0] = typeof(int);
+                paramValues[0] = ((object)(value));
+                m_privateObject.Invoke("set_Z", paramTypes, paramValues);
             }
         }
 
@@ -331,9 +324,9 @@ namespace EldaVan
         [ShadowingAttribute("ToDim3@0")]
         public dim3 ToDim3()
         {
-            Type[] a = new Type[0];
-            object[] b = new object[0];
-            return ((dim3)(m_privateObject.Invoke("ToDim3", a, b)));
+            Type[] paramTypes = new Type[0];
+            object[] paramValues = new object[0];
+            return ((dim3)(m_privateObject.Invoke("ToDim3", paramTypes, paramValues)));
         }
 
         [ShadowingAttribute("_internalStruct")]
@@ -341,35 +334,23 @@ namespace EldaVan
         {
             get
             {
-                object a;
-                a = m_privateObject.GetField("_internalStruct");
+                object field = m_privateObject.GetField("_internalStruct");
                 // The field value is wrapped only when it is present, so a null field reads back
                 // as null.
-                return ((FDTDGridSpecStruct_Accessor)((a == null) ? ((FDTDGridSpecStruct_Accessor)(a)) : FDTDGridSpecStruct_Accessor.AttachShadow(a)));
+                return ((field == null) ? null : FDTDGridSpecStruct_Accessor.AttachShadow(field));
             }
             set
             {
-                PrivateObject b = m_privateObject;
-                string c = "_internalStruct";
-                object e = value;
+                object target = value;
                 // When value is null, the field is set to null.
-                if ((value != null))
+                if (value != null)
                 {
-                    object a = e;
-                    BaseShadow d = (a as BaseShadow);
-                    if ((a is BaseShadow))
-                    {
-                        // A shadow must be unwrapped to its Target before storing. Otherwise the
-                        // accessor object itself would be written into a field of the target type
-                        // and the set would fail.
-                        e = d.Target;
-                    }
-                    else
-                    {
-                        e = a;
-                    }
+                    // A shadow must be unwrapped to its Target before storing. Otherwise the
+                    // accessor object itself would be written into a field of the target type
+                    // and the set would fail.
+                    target = value.Target;
                 }
-                b.SetField(c, e);
+                m_privateObject.SetField("_internalStruct", target);
             }
         }
     }

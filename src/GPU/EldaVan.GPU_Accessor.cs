@@ -43,36 +43,28 @@ namespace EldaVan.GPU
         [ShadowingAttribute("ProduceInnerMicrophonesArray@1")]
         public static MicrophoneStruct[] ProduceInnerMicrophonesArray(Microphone_Accessor[] datas)
         {
-            Type[] a = new Type[1];
-            object[] b = new object[1];
+            Type[] paramTypes = new Type[1];
+            object[] paramValues = new object[1];
             // The declared parameter type is the real Microphone[], not the accessor type, so the
             // static overload is resolved against the target signature.
-            a[0] = typeof(Microphone[]);
-            object[] e = b;
-            int f = 0;
-            Array h = datas;
+            paramTypes[0] = typeof(Microphone[]);
+            Array microphones = datas;
             // A null input is forwarded as null without conversion.
-            if ((datas != null))
+            if (datas != null)
             {
-                object c = h;
-                h = ((Array)(c));
-                Type g = BaseShadow.MakeArrayType(BaseShadow.GetTargetType(typeof(Microphone_Accessor)), 1);
+                Type targetArrayType = BaseShadow.MakeArrayType(BaseShadow.GetTargetType(typeof(Microphone_Accessor)), 1);
                 // If the array already has the target element type, it is passed as is. Otherwise
                 // each element is replaced by the object it shadows.
-                if ((g == c.GetType()))
+                if (targetArrayType != datas.GetType())
                 {
-                }
-                else
-                {
-                    Type d = g;
                     // TransferArray builds a new array. Writes the target makes to that array's
                     // slots are not seen in the caller's accessor array.
-                    h = BaseShadow.TransferArray(h, d, new ElementConverter(BaseShadow.GetTargetObject));
+                    microphones = BaseShadow.TransferArray(datas, targetArrayType, new ElementConverter(BaseShadow.GetTargetObject));
                 }
             }
-            e[f] = h;
+            paramValues[0] = microphones;
             // The call is static, so it goes through the PrivateType rather than an instance.
-            return ((MicrophoneStruct[])(m_privateType.InvokeStatic("ProduceInnerMicrophonesArray", a, b)));
+            return ((MicrophoneStruct[])(m_privateType.InvokeStatic("ProduceInnerMicrophonesArray", paramTypes, paramValues)));
         }
         
         /// <summary>
@@ -85,18 +77,18 @@ namespace EldaVan.GPU
             [ShadowingAttribute("get_InnerMicrophoneStruct@0")]
             get
             {
-                Type[] a = new Type[0];
-                object[] b = new object[0];
-                return ((MicrophoneStruct)(m_privateObject.Invoke("get_InnerMicrophoneStruct", a, b)));
+                Type[] paramTypes = new Type[0];
+                object[] paramValues = new object[0];
+                return ((MicrophoneStruct)(m_privateObject.Invoke("get_InnerMicrophoneStruct", paramTypes, paramValues)));
             }
             [ShadowingAttribute("set_InnerMicrophoneStruct@1")]
             set
             {
-                Type[] a = new Type[1];
-                object[] b = new object[1];
-                a[0] = typeof(MicrophoneStruct);
-                b[0] = ((object)(value));
-                m_privateObject.Invoke("set_InnerMicrophoneStruct", a, b);
+                Type[] paramTypes = new Type[1];
+                object[] paramValues = new object[1];
+                paramTypes[0] = typeof(MicrophoneStruct);
+                paramValues[0] = ((object)(value));
+                m_privateObject.Invoke("set_InnerMicrophoneStruct", paramTypes, paramValues);
             }
         }
 
@@ -109,13 +101,7 @@ namespace EldaVan.GPU
         {
             get
             {
-                object a;
-                a = m_privateObject.GetField("DevReadings");
-                if ((a == null))
-                {
-                    a = ((float[])(a));
-                }
-                return ((float[])(a));
+                return ((float[])(m_privateObject.GetField("DevReadings")));
             }
             set
             {
@@ -166,9 +152,9 @@ namespace EldaVan.Material
             [ShadowingAttribute("get_Min@0")]
             get
             {
-                Type[] a = new Type[0];
-                object[] b = new object[0];
-                return ((float)(m_privateObject.Invoke("get_Min", a, b)));
+                Type[] paramTypes = new Type[0];
+                object[] paramValues = new object[0];
+                return ((float)(m_privateObject.Invoke("get_Min", paramTypes, paramValues)));
             }
         }
         
@@ -178,9 +164,9 @@ namespace EldaVan.Material
             [ShadowingAttribute("get_Max@0")]
             get
             {
-                Type[] a = new Type[0];
-                object[] b = new object[0];
-                return ((float)(m_privateObject.Invoke("get_Max", a, b)));
+                Type[] paramTypes = new Type[0];
+                object[] paramValues = new object[0];
+                return ((float)(m_privateObject.Invoke("get_Max", paramTypes, paramValues)));
             }
         }
         
@@ -194,9 +180,9 @@ namespace EldaVan.Material
             [ShadowingAttribute("get_Span@0")]
             get
             {
-                Type[] a = new Type[0];
-                object[] b = new object[0];
-                return ((float)(m_privateObject.Invoke("get_Span", a, b)));
+                Type[] paramTypes = new Type[0];
+                object[] paramValues = new object[0];
+                return ((float)(m_privateObject.Invoke("get_Span", paramTypes, paramValues)));
             }
         }
         
@@ -382,17 +368,17 @@ namespace EldaVan
         [ShadowingAttribute("DisplaySettingsChanged@0")]
         public void DisplaySettingsChanged()
         {
-            Type[] a = new Type[0];
-            object[] b = new object[0];
-            m_privateObject.Invoke("DisplaySettingsChanged", a, b);
+            Type[] paramTypes = new Type[0];
+            object[] paramValues = new object[0];
+            m_privateObject.Invoke("DisplaySettingsChanged", paramTypes, paramValues);
         }
         
         [ShadowingAttribute("Launch@0")]
         public void Launch()
         {
-            Type[] a = new Type[0];
-            object[] b = new object[0];
-            m_privateObject.Invoke("Launch", a, b);
+            Type[] paramTypes = new Type[0];
+            object[] paramValues = new object[0];
+            m_privateObject.Invoke("Launch", paramTypes, paramValues);
         }
         
         /// <summary>
@@ -404,43 +390,43 @@ namespace EldaVan
         {
             // All twelve types must match the kernel signature in order. A mismatch at any
             // position makes the lookup fail.
-            Type[] a = new Type[12];
-            object[] b = new object[12];
-            a[0] = typeof(GThread);
-            a[1] = typeof(float[,,]);
-            a[2] = typeof(float[,,]);
-            a[3] = typeof(float[,,]);
-            a[4] = typeof(float[,,]);
-            a[5] = typeof(byte[,,]);
-            a[6] = typeof(byte[,,]);
-            a[7] = typeof(float);
-            a[8] = typeof(float);
-            a[9] = typeof(int);
-            a[10] = typeof(int);
+            Type[] paramTypes = new Type[12];
+            object[] paramValues = new object[12];
+            paramTypes[0] = typeof(GThread);
+            paramTypes[1] = typeof(float[,,]);
+            paramTypes[2] = typeof(float[,,]);
+            paramTypes[3] = typeof(float[,,]);
+            paramTypes[4] = typeof(float[,,]);
+            paramTypes[5] = typeof(byte[,,]);
+            paramTypes[6] = typeof(byte[,,]);
+            paramTypes[7] = typeof(float);
+            paramTypes[8] = typeof(float);
+            paramTypes[9] = typeof(int);
+            paramTypes[10] = typeof(int);
             // KindExtent is passed as its own type, with no shadow unwrapping.
-            a[11] = typeof(KindExtent);
-            b[0] = thread;
-            b[1] = p;
-            b[2] = horiz;
-            b[3] = vert;
-            b[4] = zData;
-            b[5] = dest;
-            b[6] = mat;
-            b[7] = ((object)(scalePressure));
-            b[8] = ((object)(scaleBoth));
-            b[9] = ((object)(displaySlice));
-            b[10] = ((object)(sliceDimension));
-            b[11] = ((object)(imgEx));
+            paramTypes[11] = typeof(KindExtent);
+            paramValues[0] = thread;
+            paramValues[1] = p;
+            paramValues[2] = horiz;
+            paramValues[3] = vert;
+            paramValues[4] = zData;
+            paramValues[5] = dest;
+            paramValues[6] = mat;
+            paramValues[7] = ((object)(scalePressure));
+            paramValues[8] = ((object)(scaleBoth));
+            paramValues[9] = ((object)(displaySlice));
+            paramValues[10] = ((object)(sliceDimension));
+            paramValues[11] = ((object)(imgEx));
             // Static invoke with no instance, matching the kernel's static declaration.
-            m_privateType.InvokeStatic("DumbDrawKernel", a, b);
+            m_privateType.InvokeStatic("DumbDrawKernel", paramTypes, paramValues);
         }
         
         [ShadowingAttribute("CopyToHost@0")]
         public void CopyToHost()
         {
-            Type[] a = new Type[0];
-            object[] b = new object[0];
-            m_privateObject.Invoke("CopyToHost", a, b);
+            Type[] paramTypes = new Type[0];
+            object[] paramValues = new object[0];
+            m_privateObject.Invoke("CopyToHost", paramTypes, paramValues);
         }
         
         /// <summary>
@@ -453,9 +439,9 @@ namespace EldaVan
             [ShadowingAttribute("get_DestinationImage@0")]
             get
             {
-                Type[] a = new Type[0];
-                object[] b = new object[0];
-                return ((byte[,,])(m_privateObject.Invoke("get_DestinationImage", a, b)));
+                Type[] paramTypes = new Type[0];
+                object[] paramValues = new object[0];
+                return ((byte[,,])(m_privateObject.Invoke("get_DestinationImage", paramTypes, paramValues)));
             }
         }
         
@@ -473,13 +459,7 @@ namespace EldaVan
         {
             get
             {
-                object a;
-                a = m_privateObject.GetField("_destinationImage");
-                if ((a == null))
-                {
-                    a = ((byte[,,])(a));
-                }
-                return ((byte[,,])(a));
+                return ((byte[,,])(m_privateObject.GetField("_destinationImage")));
             }
             set
             {
@@ -496,13 +476,7 @@ namespace EldaVan
         {
             get
             {
-                object a;
-                a = m_privateObject.GetField("_devDestinationImage");
-                if ((a == null))
-                {
-                    a = ((byte[,,])(a));
-                }
-                return ((byte[,,])(a));
+                return ((byte[,,])(m_privateObject.GetField("_devDestinationImage")));
             }
             set
             {
@@ -515,11 +489,10 @@ namespace EldaVan
         {
             get
             {
-                object a;
-                a = m_privateObject.GetField("_simulationSpace");
+                object field = m_privateObject.GetField("_simulationSpace");
                 // Wrapped in its own accessor when present, so tests can reach the simulation
                 // space's private members.
-                return ((CSimulationSpace_Accessor)((a == null) ? ((CSimulationSpace_Accessor)(a)) : CSimulationSpace_Accessor.AttachShadow(a)));
+                return ((field == null) ? null : CSimulationSpace_Accessor.AttachShadow(field));
             }
         }
         
@@ -528,9 +501,8 @@ namespace EldaVan
         {
             get
             {
-                object a;
-                a = m_privateObject.GetField("_displaySettings");
-                return ((DisplaySettings_Accessor)((a == null) ? ((DisplaySettings_Accessor)(a)) : DisplaySettings_Accessor.AttachShadow(a)));
+                object field = m_privateObject.GetField("_displaySettings");
+                return ((field == null) ? null : DisplaySettings_Accessor.AttachShadow(field));
             }
         }
         
@@ -568,13 +540,7 @@ namespace EldaVan
         {
             get
             {
-                object a;
-                a = m_privateType.GetStaticField("Types");
-                if ((a == null))
-                {
-                    a = ((Type[])(a));
-                }
-                return ((Type[])(a));
+                return ((Type[])(m_privateType.GetStaticField("Types")));
             }
         }
         

@@ -41,17 +41,17 @@ namespace EldaVan.GPU
         [Shadowing("Update@0")]
         public void Update()
         {
-            Type[] a = new Type[0];
-            object[] b = new object[0];
-            m_privateObject.Invoke("Update", a, b);
+            Type[] paramTypes = new Type[0];
+            object[] paramValues = new object[0];
+            m_privateObject.Invoke("Update", paramTypes, paramValues);
         }
 
         [Shadowing("FreeGPUMemory@0")]
         public void FreeGPUMemory()
         {
-            Type[] a = new Type[0];
-            object[] b = new object[0];
-            m_privateObject.Invoke("FreeGPUMemory", a, b);
+            Type[] paramTypes = new Type[0];
+            object[] paramValues = new object[0];
+            m_privateObject.Invoke("FreeGPUMemory", paramTypes, paramValues);
         }
 
         /// <summary>
@@ -63,18 +63,18 @@ namespace EldaVan.GPU
             [Shadowing("get_AbsorbingBoundary@0")]
             get
             {
-                Type[] a = new Type[0];
-                object[] b = new object[0];
-                return ((bool)(m_privateObject.Invoke("get_AbsorbingBoundary", a, b)));
+                Type[] paramTypes = new Type[0];
+                object[] paramValues = new object[0];
+                return ((bool)(m_privateObject.Invoke("get_AbsorbingBoundary", paramTypes, paramValues)));
             }
             [Shadowing("set_AbsorbingBoundary@1")]
             set
             {
-                Type[] a = new Type[1];
-                object[] b = new object[1];
-                a[0] = typeof(bool);
-                b[0] = ((object)(value));
-                m_privateObject.Invoke("set_AbsorbingBoundary", a, b);
+                Type[] paramTypes = new Type[1];
+                object[] paramValues = new object[1];
+                paramTypes[0] = typeof(bool);
+                paramValues[0] = ((object)(value));
+                m_privateObject.Invoke("set_AbsorbingBoundary", paramTypes, paramValues);
             }
         }
 
