@@ -170,16 +170,7 @@ namespace EldaVan
         {
             get
             {
-                object returnValue = this.m_privateObject.GetField("_devDestinationImage");
-                if ((returnValue == null))
-                {
-                    returnValue = ((byte[,,])(returnValue));
-                }
-                else
-                {
-                returnValue = ((byte[,,])(returnValue));
-                }
-                return ((byte[,,])(returnValue));
+                return ((byte[,,])(this.m_privateObject.GetField("_devDestinationImage")));
             }
             set
             {
@@ -231,16 +222,7 @@ namespace EldaVan
         {
             get
             {
-                object returnValue = m_privateType.GetStaticField("Types");
-                if ((returnValue == null))
-                {
-                    returnValue = ((Type[])(returnValue));
-                }
-                else
-                {
-                returnValue = ((Type[])(returnValue));
-                }
-                return ((Type[])(returnValue));
+                return ((Type[])(m_privateType.GetStaticField("Types")));
             }
         }
 

@@ -217,16 +217,7 @@ namespace EldaVan.GPU
         {
             get
             {
-                object returnValue = this.m_privateObject.GetField("_theSources");
-                if ((returnValue == null))
-                {
-                    returnValue = ((Source[])(returnValue));
-                }
-                else
-                {
-                returnValue = ((Source[])(returnValue));
-                }
-                return ((Source[])(returnValue));
+                return ((Source[])(this.m_privateObject.GetField("_theSources")));
             }
             set
             {
@@ -239,16 +230,7 @@ namespace EldaVan.GPU
         {
             get
             {
-                object returnValue = this.m_privateObject.GetField("_devTheSources");
-                if ((returnValue == null))
-                {
-                    returnValue = ((Source[])(returnValue));
-                }
-                else
-                {
-                returnValue = ((Source[])(returnValue));
-                }
-                return ((Source[])(returnValue));
+                return ((Source[])(this.m_privateObject.GetField("_devTheSources")));
             }
             set
             {
@@ -261,17 +243,12 @@ namespace EldaVan.GPU
         {
             get
             {
-                object returnValue;
-                returnValue = this.m_privateObject.GetField("_theMicrophones");
-                if ((returnValue == null))
+                object returnValue = this.m_privateObject.GetField("_theMicrophones");
+                if (returnValue != null)
                 {
-                    returnValue = ((Microphone_Accessor[])(returnValue));
-                }
-                else
-                {
-                // A non-null array is rebuilt element by element, with each raw microphone wrapped
-                // in its own accessor.
-                returnValue = ((Microphone_Accessor[])(BaseShadow.TransferArray((Array)returnValue, typeof(Microphone_Accessor[]), new ElementConverter(Microphone_Accessor.AttachShadow))));
+                    // A non-null array is rebuilt element by element, with each raw microphone
+                    // wrapped in its own accessor.
+                    returnValue = BaseShadow.TransferArray((Array)returnValue, typeof(Microphone_Accessor[]), new ElementConverter(Microphone_Accessor.AttachShadow));
                 }
                 return ((Microphone_Accessor[])(returnValue));
             }
@@ -288,16 +265,7 @@ namespace EldaVan.GPU
         {
             get
             {
-                object returnValue = this.m_privateObject.GetField("_devTheMicrophoneStructs");
-                if ((returnValue == null))
-                {
-                    returnValue = ((MicrophoneStruct[])(returnValue));
-                }
-                else
-                {
-                returnValue = ((MicrophoneStruct[])(returnValue));
-                }
-                return ((MicrophoneStruct[])(returnValue));
+                return ((MicrophoneStruct[])(this.m_privateObject.GetField("_devTheMicrophoneStructs")));
             }
             set
             {
@@ -343,16 +311,7 @@ namespace EldaVan.GPU
         {
             get
             {
-                object returnValue = this.m_privateObject.GetField("_theGridSettingsArray");
-                if ((returnValue == null))
-                {
-                    returnValue = ((GridSettings[])(returnValue));
-                }
-                else
-                {
-                returnValue = ((GridSettings[])(returnValue));
-                }
-                return ((GridSettings[])(returnValue));
+                return ((GridSettings[])(this.m_privateObject.GetField("_theGridSettingsArray")));
             }
             set
             {
@@ -365,16 +324,7 @@ namespace EldaVan.GPU
         {
             get
             {
-                object returnValue = this.m_privateObject.GetField("_devTheGridSettingsArray");
-                if ((returnValue == null))
-                {
-                    returnValue = ((GridSettings[])(returnValue));
-                }
-                else
-                {
-                returnValue = ((GridSettings[])(returnValue));
-                }
-                return ((GridSettings[])(returnValue));
+                return ((GridSettings[])(this.m_privateObject.GetField("_devTheGridSettingsArray")));
             }
             set
             {
