@@ -27,7 +27,7 @@ namespace EldaVan
 		}
 		#endregion
 		#region Shadow Functions
-		public AbsorptionDatabase_Accessor(PrivateObject a) : base(a) {
+		public AbsorptionDatabase_Accessor(PrivateObject target) : base(target) {
 		}
 		public static PrivateType ShadowedType {
 			get {
@@ -35,8 +35,8 @@ namespace EldaVan
 			}
 		}
 
-		public static AbsorptionDatabase_Accessor AttachShadow(object a) {
-			return new AbsorptionDatabase_Accessor(new PrivateObject(a, m_privateType));
+		public static AbsorptionDatabase_Accessor AttachShadow(object target) {
+			return new AbsorptionDatabase_Accessor(new PrivateObject(target, m_privateType));
 		}
 		#endregion
 		#region Shadow Properties
@@ -105,7 +105,7 @@ namespace EldaVan
 			}
 			#endregion
 			#region Shadow Functions
-			public EWhichLine(PrivateObject a) : base(a) {
+			public EWhichLine(PrivateObject target) : base(target) {
 			}
 			/// <summary>
 			/// Creates a boxed enum through its parameterless constructor, which yields the
@@ -120,8 +120,8 @@ namespace EldaVan
 				}
 			}
 
-			public static AbsorptionDatabase_Accessor.EWhichLine AttachShadow(object a) {
-				return new EWhichLine(new PrivateObject(a, m_privateType));
+			public static AbsorptionDatabase_Accessor.EWhichLine AttachShadow(object target) {
+				return new EWhichLine(new PrivateObject(target, m_privateType));
 			}
 			#endregion
 			#region Shadow Properties
@@ -181,7 +181,7 @@ namespace EldaVan
 			}
 			#endregion
 			#region Shadow Functions
-			public ReadState(PrivateObject a) : base(a) {
+			public ReadState(PrivateObject target) : base(target) {
 			}
 			public static PrivateType ShadowedType {
 				get {
@@ -189,8 +189,8 @@ namespace EldaVan
 				}
 			}
 
-			public static AbsorptionDatabase_Accessor.ReadState AttachShadow(object a) {
-				return new ReadState(new PrivateObject(a, m_privateType));
+			public static AbsorptionDatabase_Accessor.ReadState AttachShadow(object target) {
+				return new ReadState(new PrivateObject(target, m_privateType));
 			}
 			/// <summary>
 			/// Invokes the private method of that name; whatever state change it makes is inside
@@ -282,7 +282,7 @@ namespace EldaVan
 			}
 			#endregion
 			#region Shadow Functions
-			public DatabaseMaterialEntry(PrivateObject a) : base(a) {
+			public DatabaseMaterialEntry(PrivateObject target) : base(target) {
 			}
 			public static PrivateType ShadowedType {
 				get {
@@ -290,8 +290,8 @@ namespace EldaVan
 				}
 			}
 
-			public static AbsorptionDatabase_Accessor.DatabaseMaterialEntry AttachShadow(object a) {
-				return new DatabaseMaterialEntry(new PrivateObject(a, m_privateType));
+			public static AbsorptionDatabase_Accessor.DatabaseMaterialEntry AttachShadow(object target) {
+				return new DatabaseMaterialEntry(new PrivateObject(target, m_privateType));
 			}
 			[Shadowing("ToArray@0")]
 			public  object[] ToArray() {

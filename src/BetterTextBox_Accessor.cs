@@ -19,8 +19,8 @@ namespace EldaVan
             m_privateType = new PrivateType("EldaVan, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "EldaVan.BetterTextBox");
         }
         
-        public BetterTextBox_Accessor(PrivateObject a) : 
-                base(a)
+        public BetterTextBox_Accessor(PrivateObject target) : 
+                base(target)
         {
         }
         
@@ -32,9 +32,9 @@ namespace EldaVan
             }
         }
         
-        public static BetterTextBox_Accessor AttachShadow(object a)
+        public static BetterTextBox_Accessor AttachShadow(object target)
         {
-            return new BetterTextBox_Accessor(new PrivateObject(a, m_privateType));
+            return new BetterTextBox_Accessor(new PrivateObject(target, m_privateType));
         }
     }
 }

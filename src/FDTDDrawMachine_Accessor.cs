@@ -19,8 +19,8 @@ namespace EldaVan
         /// <summary>
         /// 初始化 FDTDDrawMachine_Accessor 的新執行個體
         /// </summary>
-        public FDTDDrawMachine_Accessor(PrivateObject a) : 
-                base(a)
+        public FDTDDrawMachine_Accessor(PrivateObject target) : 
+                base(target)
         {
         }
         /// <summary>已遮蔽的型別的取得子。</summary>
@@ -32,10 +32,10 @@ namespace EldaVan
             }
         }
         /// <summary>存取子建構函式。</summary>
-        public static FDTDDrawMachine_Accessor AttachShadow(object a)
+        public static FDTDDrawMachine_Accessor AttachShadow(object target)
         {
             // The wrapper only forwards calls; the renderer's state stays in the wrapped instance.
-            return new FDTDDrawMachine_Accessor(new PrivateObject(a, m_privateType));
+            return new FDTDDrawMachine_Accessor(new PrivateObject(target, m_privateType));
         }
 
         [ShadowingAttribute("DisplaySettingsChanged@0")]

@@ -28,8 +28,8 @@ namespace EldaVan
         /// Wraps an existing PrivateObject. The shadow then reads and writes that same target
         /// instance.
         /// </summary>
-        public FDTDGridSpecStruct_Accessor(PrivateObject a) : 
-                base(a)
+        public FDTDGridSpecStruct_Accessor(PrivateObject target) : 
+                base(target)
         {
         }
         
@@ -53,9 +53,9 @@ namespace EldaVan
         /// Binds a shadow to an object that already exists, such as one returned by another
         /// accessor.
         /// </summary>
-        public static FDTDGridSpecStruct_Accessor AttachShadow(object a)
+        public static FDTDGridSpecStruct_Accessor AttachShadow(object target)
         {
-            return new FDTDGridSpecStruct_Accessor(new PrivateObject(a, m_privateType));
+            return new FDTDGridSpecStruct_Accessor(new PrivateObject(target, m_privateType));
         }
         
         /// <summary>
@@ -177,8 +177,8 @@ namespace EldaVan
             m_privateType = new PrivateType("EldaVan, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "EldaVan.FDTDGridSpec");
         }
         
-        public FDTDGridSpec_Accessor(PrivateObject a) : 
-                base(a)
+        public FDTDGridSpec_Accessor(PrivateObject target) : 
+                base(target)
         {
         }
         
@@ -190,9 +190,9 @@ namespace EldaVan
             }
         }
 
-        public static FDTDGridSpec_Accessor AttachShadow(object a)
+        public static FDTDGridSpec_Accessor AttachShadow(object target)
         {
-            return new FDTDGridSpec_Accessor(new PrivateObject(a, m_privateType));
+            return new FDTDGridSpec_Accessor(new PrivateObject(target, m_privateType));
         }
 
         [ShadowingAttribute("Struct")]

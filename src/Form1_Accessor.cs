@@ -35,8 +35,8 @@ namespace EldaVan
         /// The PrivateObject must wrap a Form1 instance; every instance member here calls through
         /// it.
         /// </summary>
-        public Form1_Accessor(PrivateObject a)
-            : base(a)
+        public Form1_Accessor(PrivateObject target)
+            : base(target)
         {
         }
 
@@ -52,9 +52,9 @@ namespace EldaVan
         /// Wraps an existing Form1 for testing. The object passed must be of the Form1 type held in
         /// m_privateType.
         /// </summary>
-        public static Form1_Accessor AttachShadow(object a)
+        public static Form1_Accessor AttachShadow(object target)
         {
-            return new Form1_Accessor(new PrivateObject(a, m_privateType));
+            return new Form1_Accessor(new PrivateObject(target, m_privateType));
         }
 
         /// <summary>

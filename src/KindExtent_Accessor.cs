@@ -18,8 +18,8 @@ namespace EldaVan
             m_privateType = new PrivateType("EldaVan, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "EldaVan.KindExtent");
         }
         
-        public KindExtent_Accessor(PrivateObject a) : 
-                base(a)
+        public KindExtent_Accessor(PrivateObject target) : 
+                base(target)
         {
         }
         
@@ -40,9 +40,9 @@ namespace EldaVan
         /// If KindExtent is a value type, the object passed in is a boxed copy, and setting X, Y or
         /// Z changes only that copy.
         /// </summary>
-        public static KindExtent_Accessor AttachShadow(object a)
+        public static KindExtent_Accessor AttachShadow(object target)
         {
-            return new KindExtent_Accessor(new PrivateObject(a, m_privateType));
+            return new KindExtent_Accessor(new PrivateObject(target, m_privateType));
         }
         
         [Shadowing("Length")]

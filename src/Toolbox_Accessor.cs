@@ -19,8 +19,8 @@ public class Toolbox_Accessor : BaseShadow
     }
     
     /// <summary>Direct wrapper for the wrapped object.</summary>
-    public Toolbox_Accessor(PrivateObject a) : 
-            base(a)
+    public Toolbox_Accessor(PrivateObject target) : 
+            base(target)
     {
     }
     
@@ -34,14 +34,14 @@ public class Toolbox_Accessor : BaseShadow
     }
     
     /// <summary>
-    /// Performs an explicit conversion from <see cref="global::Toolbox_Accessor" />
-    /// to <see cref="global::Toolbox" />.
+    /// Performs an explicit conversion from <see cref="global::Toolbox" />
+    /// to <see cref="global::Toolbox_Accessor" />.
     /// </summary>
-    /// <param name="a">The instance to be cast.</param>
+    /// <param name="target">The instance to be shadowed.</param>
     /// <returns>The result of the conversion.</returns>
-    public static Toolbox_Accessor AttachShadow(object a)
+    public static Toolbox_Accessor AttachShadow(object target)
     {
-        return new Toolbox_Accessor(new PrivateObject(a, m_privateType));
+        return new Toolbox_Accessor(new PrivateObject(target, m_privateType));
     }
     
     /// <summary>Invokes the static method RoundUpDiv</summary>

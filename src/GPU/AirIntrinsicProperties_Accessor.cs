@@ -19,8 +19,8 @@ namespace EldaVan.GPU
             m_privateType = new PrivateType("EldaVan, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "EldaVan.GPU.AirIntrinsicProperties");
         }
         
-        public AirIntrinsicProperties_Accessor(PrivateObject a) : 
-                base(a)
+        public AirIntrinsicProperties_Accessor(PrivateObject target) : 
+                base(target)
         {
         }
         
@@ -37,9 +37,9 @@ namespace EldaVan.GPU
             }
         }
         
-        public static AirIntrinsicProperties_Accessor AttachShadow(object a)
+        public static AirIntrinsicProperties_Accessor AttachShadow(object target)
         {
-            return new AirIntrinsicProperties_Accessor(new PrivateObject(a, m_privateType));
+            return new AirIntrinsicProperties_Accessor(new PrivateObject(target, m_privateType));
         }
         
         [Shadowing("R0")]

@@ -23,8 +23,8 @@ namespace EldaVan.GPU
         /// <summary>
         /// 初始化 CSimulationSpace_Accessor 的新執行個體
         /// </summary>
-        public CSimulationSpace_Accessor(PrivateObject a) : 
-                base(a)
+        public CSimulationSpace_Accessor(PrivateObject target) : 
+                base(target)
         {
         }
         /// <summary>已遮蔽的型別的取得子。</summary>
@@ -36,11 +36,11 @@ namespace EldaVan.GPU
             }
         }
         /// <summary>存取子建構函式。</summary>
-        public static CSimulationSpace_Accessor AttachShadow(object a)
+        public static CSimulationSpace_Accessor AttachShadow(object target)
         {
             // Wraps an existing simulation space so the private members below read and write that
             // live instance, not a copy of it.
-            return new CSimulationSpace_Accessor(new PrivateObject(a, m_privateType));
+            return new CSimulationSpace_Accessor(new PrivateObject(target, m_privateType));
         }
 
         [ShadowingAttribute("UpdateToGPU@2")]

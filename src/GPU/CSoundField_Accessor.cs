@@ -22,8 +22,8 @@ namespace EldaVan.GPU
         }
         
         /// <summary>Direct wrapper for the wrapped object.</summary>
-        public CSoundField_Accessor(PrivateObject a) : 
-                base(a)
+        public CSoundField_Accessor(PrivateObject target) : 
+                base(target)
         {
         }
         
@@ -37,16 +37,16 @@ namespace EldaVan.GPU
         }
         
         /// <summary>
-        /// Performs an explicit conversion from <see cref="global::EldaVan.GPU.CSoundField_Accessor" />
-        /// to <see cref="global::EldaVan.GPU.CSoundField" />.
+        /// Performs an explicit conversion from <see cref="global::EldaVan.GPU.CSoundField" />
+        /// to <see cref="global::EldaVan.GPU.CSoundField_Accessor" />.
         /// </summary>
-        /// <param name="a">The instance to be cast.</param>
+        /// <param name="target">The instance to be shadowed.</param>
         /// <returns>The result of the conversion.</returns>
-        public static CSoundField_Accessor AttachShadow(object a)
+        public static CSoundField_Accessor AttachShadow(object target)
         {
             // The accessor wraps the instance and also implements IDisposable, so a test can hold
             // it in a using block and have Dispose forwarded to the real field.
-            return new CSoundField_Accessor(new PrivateObject(a, m_privateType));
+            return new CSoundField_Accessor(new PrivateObject(target, m_privateType));
         }
         
         /// <summary>Gets the KindExtent property</summary>

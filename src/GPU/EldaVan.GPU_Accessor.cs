@@ -18,8 +18,8 @@ namespace EldaVan.GPU
             m_privateType = new PrivateType("EldaVan, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "EldaVan.GPU.Microphone");
         }
         
-        public Microphone_Accessor(PrivateObject a) : 
-                base(a)
+        public Microphone_Accessor(PrivateObject target) : 
+                base(target)
         {
         }
         
@@ -31,9 +31,9 @@ namespace EldaVan.GPU
             }
         }
         
-        public static Microphone_Accessor AttachShadow(object a)
+        public static Microphone_Accessor AttachShadow(object target)
         {
-            return new Microphone_Accessor(new PrivateObject(a, m_privateType));
+            return new Microphone_Accessor(new PrivateObject(target, m_privateType));
         }
 
         /// <summary>
@@ -128,8 +128,8 @@ namespace EldaVan.Material
             m_privateType = new PrivateType("EldaVan, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "EldaVan.Material.Range");
         }
         
-        public Range_Accessor(PrivateObject a) : 
-                base(a)
+        public Range_Accessor(PrivateObject target) : 
+                base(target)
         {
         }
         
@@ -141,9 +141,9 @@ namespace EldaVan.Material
             }
         }
         
-        public static Range_Accessor AttachShadow(object a)
+        public static Range_Accessor AttachShadow(object target)
         {
-            return new Range_Accessor(new PrivateObject(a, m_privateType));
+            return new Range_Accessor(new PrivateObject(target, m_privateType));
         }
         
         [ShadowingAttribute("Min")]
@@ -223,8 +223,8 @@ namespace EldaVan.GPU
             m_privateType = new PrivateType("EldaVan, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "EldaVan.GPU.MicrophoneStruct");
         }
         
-        public MicrophoneStruct_Accessor(PrivateObject a) : 
-                base(a)
+        public MicrophoneStruct_Accessor(PrivateObject target) : 
+                base(target)
         {
         }
         
@@ -244,9 +244,9 @@ namespace EldaVan.GPU
             }
         }
         
-        public static MicrophoneStruct_Accessor AttachShadow(object a)
+        public static MicrophoneStruct_Accessor AttachShadow(object target)
         {
-            return new MicrophoneStruct_Accessor(new PrivateObject(a, m_privateType));
+            return new MicrophoneStruct_Accessor(new PrivateObject(target, m_privateType));
         }
         
         [ShadowingAttribute("X")]
@@ -288,8 +288,8 @@ namespace EldaVan.GPU
             m_privateType = new PrivateType("EldaVan, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "EldaVan.GPU.CudaSettings");
         }
         
-        public CudaSettings_Accessor(PrivateObject a) : 
-                base(a)
+        public CudaSettings_Accessor(PrivateObject target) : 
+                base(target)
         {
         }
         
@@ -306,9 +306,9 @@ namespace EldaVan.GPU
             }
         }
         
-        public static CudaSettings_Accessor AttachShadow(object a)
+        public static CudaSettings_Accessor AttachShadow(object target)
         {
-            return new CudaSettings_Accessor(new PrivateObject(a, m_privateType));
+            return new CudaSettings_Accessor(new PrivateObject(target, m_privateType));
         }
         
         /// <summary>
@@ -347,8 +347,8 @@ namespace EldaVan
             m_privateType = new PrivateType("EldaVan, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "EldaVan.DumbDraw");
         }
         
-        public DumbDraw_Accessor(PrivateObject a) : 
-                base(a)
+        public DumbDraw_Accessor(PrivateObject target) : 
+                base(target)
         {
         }
         
@@ -360,9 +360,9 @@ namespace EldaVan
             }
         }
         
-        public static DumbDraw_Accessor AttachShadow(object a)
+        public static DumbDraw_Accessor AttachShadow(object target)
         {
-            return new DumbDraw_Accessor(new PrivateObject(a, m_privateType));
+            return new DumbDraw_Accessor(new PrivateObject(target, m_privateType));
         }
         
         [ShadowingAttribute("DisplaySettingsChanged@0")]

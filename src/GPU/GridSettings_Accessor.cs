@@ -23,8 +23,8 @@ namespace EldaVan.GPU
             m_privateType = new PrivateType("EldaVan, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "EldaVan.GPU.GridSettings");
         }
         
-        public GridSettings_Accessor(PrivateObject a) : 
-                base(a)
+        public GridSettings_Accessor(PrivateObject target) : 
+                base(target)
         {
         }
         
@@ -50,9 +50,9 @@ namespace EldaVan.GPU
         /// boxed, so field writes through the wrapper change that boxed copy and not the caller's
         /// variable.
         /// </summary>
-        public static GridSettings_Accessor AttachShadow(object a)
+        public static GridSettings_Accessor AttachShadow(object target)
         {
-            return new GridSettings_Accessor(new PrivateObject(a, m_privateType));
+            return new GridSettings_Accessor(new PrivateObject(target, m_privateType));
         }
 
         /// <summary>

@@ -27,7 +27,7 @@ namespace EldaVan.GPU
 		}
 		#endregion
 		#region Shadow Functions
-		public HostAndDeviceArrayDimensionsAreIncompatibleException_Accessor(PrivateObject a) : base(a) {
+		public HostAndDeviceArrayDimensionsAreIncompatibleException_Accessor(PrivateObject target) : base(target) {
 		}
 		public static PrivateType ShadowedType {
 			get {
@@ -38,8 +38,8 @@ namespace EldaVan.GPU
 		/// <summary>
 		/// Wraps an existing instance of the shadowed type so tests can reach its private members.
 		/// </summary>
-		public static HostAndDeviceArrayDimensionsAreIncompatibleException_Accessor AttachShadow(object a) {
-			return new HostAndDeviceArrayDimensionsAreIncompatibleException_Accessor(new PrivateObject(a, m_privateType));
+		public static HostAndDeviceArrayDimensionsAreIncompatibleException_Accessor AttachShadow(object target) {
+			return new HostAndDeviceArrayDimensionsAreIncompatibleException_Accessor(new PrivateObject(target, m_privateType));
 		}
 		#endregion
 	}

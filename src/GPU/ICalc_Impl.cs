@@ -19,8 +19,8 @@ namespace EldaVan.GPU
             m_privateType = new PrivateType("EldaVan, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "EldaVan.GPU.ICalc");
         }
         
-        public ICalc_Impl(PrivateObject a) : 
-                base(a)
+        public ICalc_Impl(PrivateObject target) : 
+                base(target)
         {
         }
         
@@ -32,9 +32,9 @@ namespace EldaVan.GPU
             }
         }
             
-        public static ICalc_Impl AttachShadow(object a)
+        public static ICalc_Impl AttachShadow(object target)
         {
-            return new ICalc_Impl(new PrivateObject(a, m_privateType));
+            return new ICalc_Impl(new PrivateObject(target, m_privateType));
         }
         
         /// <summary>

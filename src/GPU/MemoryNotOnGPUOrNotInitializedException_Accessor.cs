@@ -22,8 +22,8 @@ namespace EldaVan.GPU
         }
         
         /// <summary>Direct wrapper for the wrapped object.</summary>
-        public MemoryNotOnGPUOrNotInitializedException_Accessor(PrivateObject a) : 
-                base(a)
+        public MemoryNotOnGPUOrNotInitializedException_Accessor(PrivateObject target) : 
+                base(target)
         {
         }
         
@@ -37,16 +37,16 @@ namespace EldaVan.GPU
         }
         
         /// <summary>
-        /// Performs an explicit conversion from <see cref="global::EldaVan.GPU.MemoryNotOnGPUOrNotInitializedException_Accessor" />
-        /// to <see cref="global::EldaVan.GPU.MemoryNotOnGPUOrNotInitializedException" />.
+        /// Performs an explicit conversion from <see cref="global::EldaVan.GPU.MemoryNotOnGPUOrNotInitializedException" />
+        /// to <see cref="global::EldaVan.GPU.MemoryNotOnGPUOrNotInitializedException_Accessor" />.
         /// </summary>
-        /// <param name="a">The instance to be cast.</param>
+        /// <param name="target">The instance to be shadowed.</param>
         /// <returns>The result of the conversion.</returns>
-        public static MemoryNotOnGPUOrNotInitializedException_Accessor AttachShadow(object a)
+        public static MemoryNotOnGPUOrNotInitializedException_Accessor AttachShadow(object target)
         {
             // The accessor exposes no members, so it is only useful for wrapping a caught instance
             // and inspecting it through the base shadow.
-            return new MemoryNotOnGPUOrNotInitializedException_Accessor(new PrivateObject(a, m_privateType));
+            return new MemoryNotOnGPUOrNotInitializedException_Accessor(new PrivateObject(target, m_privateType));
         }
     }
 }

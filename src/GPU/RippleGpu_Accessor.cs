@@ -20,8 +20,8 @@ namespace EldaVan.GPU
         }
         
         /// <summary>Direct wrapper for the wrapped object.</summary>
-        public RippleGpu_Accessor(PrivateObject a) : 
-                base(a)
+        public RippleGpu_Accessor(PrivateObject target) : 
+                base(target)
         {
         }
         
@@ -35,14 +35,14 @@ namespace EldaVan.GPU
         }
         
         /// <summary>
-        /// Performs an explicit conversion from <see cref="global::EldaVan.GPU.RippleGpu_Accessor" />
-        /// to <see cref="global::EldaVan.GPU.RippleGpu" />.
+        /// Performs an explicit conversion from <see cref="global::EldaVan.GPU.RippleGpu" />
+        /// to <see cref="global::EldaVan.GPU.RippleGpu_Accessor" />.
         /// </summary>
-        /// <param name="a">The instance to be cast.</param>
+        /// <param name="target">The instance to be shadowed.</param>
         /// <returns>The result of the conversion.</returns>
-        public static RippleGpu_Accessor AttachShadow(object a)
+        public static RippleGpu_Accessor AttachShadow(object target)
         {
-            return new RippleGpu_Accessor(new PrivateObject(a, m_privateType));
+            return new RippleGpu_Accessor(new PrivateObject(target, m_privateType));
         }
         
         /// <summary>Invokes the method Initialize</summary>

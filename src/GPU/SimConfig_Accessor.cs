@@ -21,8 +21,8 @@ namespace EldaVan.GPU
         }
 
 
-        public SimConfig_Accessor(PrivateObject a) : 
-                base(a)
+        public SimConfig_Accessor(PrivateObject target) : 
+                base(target)
         {
         }
         /// <summary>
@@ -40,9 +40,9 @@ namespace EldaVan.GPU
                 return m_privateType;
             }
         }
-        public static SimConfig_Accessor AttachShadow(object a)
+        public static SimConfig_Accessor AttachShadow(object target)
         {
-            return new SimConfig_Accessor(new PrivateObject(a, m_privateType));
+            return new SimConfig_Accessor(new PrivateObject(target, m_privateType));
         }
         [ShadowingAttribute("DoMur")]
         public bool DoMur

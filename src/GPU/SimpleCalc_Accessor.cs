@@ -19,8 +19,8 @@ namespace EldaVan.GPU
             m_privateType = new PrivateType("EldaVan, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "EldaVan.GPU.SimpleCalc");
         }
         
-        public SimpleCalc_Accessor(PrivateObject a) : 
-                base(a)
+        public SimpleCalc_Accessor(PrivateObject target) : 
+                base(target)
         {
         }
         
@@ -32,9 +32,9 @@ namespace EldaVan.GPU
             }
         }
             
-        public static SimpleCalc_Accessor AttachShadow(object a)
+        public static SimpleCalc_Accessor AttachShadow(object target)
         {
-            return new SimpleCalc_Accessor(new PrivateObject(a, m_privateType));
+            return new SimpleCalc_Accessor(new PrivateObject(target, m_privateType));
         }
         
         /// <summary>

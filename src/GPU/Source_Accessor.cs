@@ -16,8 +16,8 @@ namespace EldaVan.GPU
         /// <summary>
         /// 初始化 Source_Accessor 的新執行個體
         /// </summary>
-        public Source_Accessor(PrivateObject a) : 
-                base(a)
+        public Source_Accessor(PrivateObject target) : 
+                base(target)
         {
         }
         /// <summary>
@@ -36,9 +36,9 @@ namespace EldaVan.GPU
             }
         }
         /// <summary>存取子建構函式。</summary>
-        public static Source_Accessor AttachShadow(object a)
+        public static Source_Accessor AttachShadow(object target)
         {
-            return new Source_Accessor(new PrivateObject(a, m_privateType));
+            return new Source_Accessor(new PrivateObject(target, m_privateType));
         }
 
         /// <summary>

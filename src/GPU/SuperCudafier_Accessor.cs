@@ -18,8 +18,8 @@ namespace EldaVan.GPU
         /// <summary>
         /// 初始化 SuperCudafier_Accessor 的新執行個體
         /// </summary>
-        public SuperCudafier_Accessor(PrivateObject a) : 
-                base(a)
+        public SuperCudafier_Accessor(PrivateObject target) : 
+                base(target)
         {
         }
         /// <summary>已遮蔽的型別的取得子。</summary>
@@ -31,9 +31,9 @@ namespace EldaVan.GPU
             }
         }
         /// <summary>存取子建構函式。</summary>
-        public static SuperCudafier_Accessor AttachShadow(object a)
+        public static SuperCudafier_Accessor AttachShadow(object target)
         {
-            return new SuperCudafier_Accessor(new PrivateObject(a, m_privateType));
+            return new SuperCudafier_Accessor(new PrivateObject(target, m_privateType));
         }
 
         [ShadowingAttribute("Cudafy@2")]

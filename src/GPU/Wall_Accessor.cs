@@ -17,8 +17,8 @@ namespace EldaVan.GPU
             m_privateType = new PrivateType(Type.GetType("EldaVan.GPU.Wall`1, EldaVan, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", true).MakeGenericType(typeof(T)));
         }
 
-        public Wall_Accessor(PrivateObject a) :
-                base(a)
+        public Wall_Accessor(PrivateObject target) :
+                base(target)
         {
         }
 
@@ -30,9 +30,9 @@ namespace EldaVan.GPU
             }
         }
 
-        public static Wall_Accessor<T> AttachShadow(object a)
+        public static Wall_Accessor<T> AttachShadow(object target)
         {
-            return new Wall_Accessor<T>(new PrivateObject(a, m_privateType));
+            return new Wall_Accessor<T>(new PrivateObject(target, m_privateType));
         }
 
         /// <summary>

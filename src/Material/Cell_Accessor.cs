@@ -21,8 +21,8 @@ namespace EldaVan.Material
         }
         
         /// <summary>Direct wrapper for the wrapped object.</summary>
-        public Cell_Accessor(PrivateObject a) : 
-                base(a)
+        public Cell_Accessor(PrivateObject target) : 
+                base(target)
         {
         }
         
@@ -36,16 +36,16 @@ namespace EldaVan.Material
         }
         
         /// <summary>
-        /// Performs an explicit conversion from <see cref="global::EldaVan.Material.Cell_Accessor" />
-        /// to <see cref="global::EldaVan.Material.Cell" />.
+        /// Performs an explicit conversion from <see cref="global::EldaVan.Material.Cell" />
+        /// to <see cref="global::EldaVan.Material.Cell_Accessor" />.
         /// </summary>
-        /// <param name="a">The instance to be cast.</param>
+        /// <param name="target">The instance to be shadowed.</param>
         /// <returns>The result of the conversion.</returns>
-        public static Cell_Accessor AttachShadow(object a)
+        public static Cell_Accessor AttachShadow(object target)
         {
             // MaterialModel_Accessor uses this as the element converter when it wraps cell arrays,
             // so its signature must stay object to Cell_Accessor.
-            return new Cell_Accessor(new PrivateObject(a, m_privateType));
+            return new Cell_Accessor(new PrivateObject(target, m_privateType));
         }
         
         /// <summary>Gets or sets the Position property</summary>

@@ -26,7 +26,7 @@ namespace EldaVan.Material
 		}
 		#endregion
 		#region Shadow Functions
-		public Extent_Accessor(PrivateObject a) : base(a) {
+		public Extent_Accessor(PrivateObject target) : base(target) {
 		}
 		public static PrivateType ShadowedType {
 			get {
@@ -34,8 +34,8 @@ namespace EldaVan.Material
 			}
 		}
 
-		public static Extent_Accessor AttachShadow(object a) {
-			return new Extent_Accessor(new PrivateObject(a, m_privateType));
+		public static Extent_Accessor AttachShadow(object target) {
+			return new Extent_Accessor(new PrivateObject(target, m_privateType));
 		}
 		[Shadowing("GetMax@0")]
 		public  int GetMax() {

@@ -26,8 +26,8 @@ namespace EldaVan.Material
         }
         
         /// <summary>Direct wrapper for the wrapped object.</summary>
-        public MaterialModel_Accessor(PrivateObject a) : 
-                base(a)
+        public MaterialModel_Accessor(PrivateObject target) : 
+                base(target)
         {
         }
         
@@ -41,16 +41,16 @@ namespace EldaVan.Material
         }
         
         /// <summary>
-        /// Performs an explicit conversion from <see cref="global::EldaVan.Material.MaterialModel_Accessor" />
-        /// to <see cref="global::EldaVan.Material.MaterialModel" />.
+        /// Performs an explicit conversion from <see cref="global::EldaVan.Material.MaterialModel" />
+        /// to <see cref="global::EldaVan.Material.MaterialModel_Accessor" />.
         /// </summary>
-        /// <param name="a">The instance to be cast.</param>
+        /// <param name="target">The instance to be shadowed.</param>
         /// <returns>The result of the conversion.</returns>
-        public static MaterialModel_Accessor AttachShadow(object a)
+        public static MaterialModel_Accessor AttachShadow(object target)
         {
             // This wraps an existing instance and does not copy it, so changes made through the
             // accessor land on the object the caller passed in.
-            return new MaterialModel_Accessor(new PrivateObject(a, m_privateType));
+            return new MaterialModel_Accessor(new PrivateObject(target, m_privateType));
         }
         
         /// <summary>Gets the MaterialNames property</summary>
