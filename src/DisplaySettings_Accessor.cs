@@ -193,10 +193,10 @@ namespace EldaVan
             {
                 Type[] paramTypes = new Type[0];
                 object[] paramValues = new object[0];
-                object var = base.m_privateObject.Invoke("get_SliceDimension", paramTypes, paramValues);
+                object result = base.m_privateObject.Invoke("get_SliceDimension", paramTypes, paramValues);
                 // A returned enum value is wrapped in a new SliceDimension_Accessor; its value__
                 // reads the same integer as the enum.
-                return ((SliceDimension_Accessor)((var == null) ? ((SliceDimension_Accessor)var) : SliceDimension_Accessor.AttachShadow(var)));
+                return ((result == null) ? null : SliceDimension_Accessor.AttachShadow(result));
             }
             [ShadowingAttribute("set_SliceDimension@1")]
             set
@@ -385,10 +385,10 @@ namespace EldaVan
         {
             get
             {
-                object var = base.m_privateObject.GetField("_extent");
+                object field = base.m_privateObject.GetField("_extent");
                 // The extent object is wrapped as a shadow; a null field gives null instead of an
                 // accessor.
-                return ((Material.Extent_Accessor)((var == null) ? ((Material.Extent_Accessor)var) : Material.Extent_Accessor.AttachShadow(var)));
+                return ((field == null) ? null : Material.Extent_Accessor.AttachShadow(field));
             }
         }
         

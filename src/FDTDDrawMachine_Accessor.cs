@@ -62,9 +62,9 @@ namespace EldaVan
             paramTypes[0] = typeof(byte[,,]);
             paramValues[0] = fromImage;
             paramTypes[1] = typeof(int);
-            paramValues[1] = ((object)(width));
+            paramValues[1] = width;
             paramTypes[2] = typeof(int);
-            paramValues[2] = ((object)(height));
+            paramValues[2] = height;
             // The image array is passed as given, and the width and height are boxed as ints, so
             // the target overload must take int and not another integer type.
             return ((Bitmap)(m_privateType.InvokeStatic("ComputeBitmap", paramTypes, paramValues)));
@@ -107,21 +107,21 @@ namespace EldaVan
             paramTypes[6] = typeof(byte[,,]);
             paramValues[6] = mat;
             paramTypes[7] = typeof(float);
-            paramValues[7] = ((object)(scalePressure));
+            paramValues[7] = scalePressure;
             paramTypes[8] = typeof(float);
-            paramValues[8] = ((object)(scaleBoth));
+            paramValues[8] = scaleBoth;
             paramTypes[9] = typeof(EldaVan.GPU.Source[]);
             paramValues[9] = srcs;
             paramTypes[10] = typeof(EldaVan.GPU.MicrophoneStruct[]);
             paramValues[10] = mics;
             paramTypes[11] = typeof(int);
-            paramValues[11] = ((object)(displaySlice));
+            paramValues[11] = displaySlice;
             paramTypes[12] = typeof(int);
-            paramValues[12] = ((object)(sliceDimension));
+            paramValues[12] = sliceDimension;
             paramTypes[13] = typeof(KindExtent);
             // The enum is boxed as its own type; boxing it as its underlying integer would make
             // the overload lookup fail.
-            paramValues[13] = ((object)(imgEx));
+            paramValues[13] = imgEx;
             m_privateType.InvokeStatic("FDTDDrawKernel", paramTypes, paramValues);
         }
 
@@ -174,7 +174,7 @@ namespace EldaVan
             }
             set
             {
-                this.m_privateObject.SetField("_devDestinationImage", ((object)(value)));
+                this.m_privateObject.SetField("_devDestinationImage", value);
             }
         }
 
@@ -187,7 +187,7 @@ namespace EldaVan
             }
             set
             {
-                this.m_privateObject.SetField("_imageW", ((object)(value)));
+                this.m_privateObject.SetField("_imageW", value);
             }
         }
 
@@ -200,7 +200,7 @@ namespace EldaVan
             }
             set
             {
-                this.m_privateObject.SetField("_iHeight", ((object)(value)));
+                this.m_privateObject.SetField("_iHeight", value);
             }
         }
 
@@ -213,7 +213,7 @@ namespace EldaVan
             }
             set
             {
-                this.m_privateObject.SetField("_bmp", ((object)(value)));
+                this.m_privateObject.SetField("_bmp", value);
             }
         }
 

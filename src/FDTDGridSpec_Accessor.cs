@@ -146,7 +146,7 @@ namespace EldaVan
             }
             set
             {
-                m_privateObject.SetField("Rank", ((object)(value)));
+                m_privateObject.SetField("Rank", value);
             }
         }
         
@@ -161,7 +161,7 @@ namespace EldaVan
             }
             set
             {
-                m_privateObject.SetField("Dimensions", ((object)(value)));
+                m_privateObject.SetField("Dimensions", value);
             }
         }
     }
@@ -250,7 +250,7 @@ namespace EldaVan
                 object[] paramValues = new object[1];
                 paramTypes[0] = typeof(int);
                 // Value-type arguments are boxed into the object array before the reflective call.
-                paramValues[0] = ((object)(value));
+                paramValues[0] = value;
                 m_privateObject.Invoke("set_Rank", paramTypes, paramValues);
             }
         }
@@ -271,7 +271,7 @@ namespace EldaVan
                 Type[] paramTypes = new Type[1];
                 object[] paramValues = new object[1];
                 paramTypes[0] = typeof(int);
-                paramValues[0] = ((object)(value));
+                paramValues[0] = value;
                 m_privateObject.Invoke("set_X", paramTypes, paramValues);
             }
         }
@@ -292,7 +292,7 @@ namespace EldaVan
                 Type[] paramTypes = new Type[1];
                 object[] paramValues = new object[1];
                 paramTypes[0] = typeof(int);
-                paramValues[0] = ((object)(value));
+                paramValues[0] = value;
                 m_privateObject.Invoke("set_Y", paramTypes, paramValues);
             }
         }
@@ -313,7 +313,7 @@ namespace EldaVan
                 Type[] paramTypes = new Type[1];
                 object[] paramValues = new object[1];
                 paramTypes[0] = typeof(int);
-                paramValues[0] = ((object)(value));
+                paramValues[0] = value;
                 m_privateObject.Invoke("set_Z", paramTypes, paramValues);
             }
         }

@@ -144,7 +144,7 @@ namespace EldaVan
                 // Extent is read by invoking the private getter by its method name, get_Extent. A
                 // null result stays null, otherwise it is wrapped in Extent_Accessor so tests can
                 // reach its hidden members.
-                return ((EldaVan.Material.Extent_Accessor) ((result == null) ? ((EldaVan.Material.Extent_Accessor) (result)) : ((EldaVan.Material.Extent_Accessor) (EldaVan.Material.Extent_Accessor.AttachShadow(result)))));
+                return ((result == null) ? null : EldaVan.Material.Extent_Accessor.AttachShadow(result));
             }
         }
 
@@ -793,13 +793,13 @@ namespace EldaVan
                 // A null field returns null instead of a wrapper around nothing. Each read
                 // attaches a new BetterTextBox_Accessor, so two reads give different wrapper
                 // objects over the same text box.
-                return ((BetterTextBox_Accessor) ((field == null) ? ((BetterTextBox_Accessor) (field)) : ((BetterTextBox_Accessor) (BetterTextBox_Accessor.AttachShadow(field)))));
+                return ((field == null) ? null : BetterTextBox_Accessor.AttachShadow(field));
             }
             set
             {
                 // Unwrapping lets a test assign either an accessor or a real BetterTextBox; the
                 // field only ever receives the real object.
-                object target = ((((object) value) is BaseShadow) ? ((BaseShadow) (object) value).Target : ((object) value));
+                object target = ((value is BaseShadow) ? ((BaseShadow) value).Target : value);
                 m_privateObject.SetField("textBoxSearch", target);
             }
         }
@@ -888,11 +888,11 @@ namespace EldaVan
             get
             {
                 object field = m_privateObject.GetField("_materialModel");
-                return ((EldaVan.Material.MaterialModel_Accessor) ((field == null) ? ((EldaVan.Material.MaterialModel_Accessor) (field)) : ((EldaVan.Material.MaterialModel_Accessor) (EldaVan.Material.MaterialModel_Accessor.AttachShadow(field)))));
+                return ((field == null) ? null : EldaVan.Material.MaterialModel_Accessor.AttachShadow(field));
             }
             set
             {
-                object target = ((((object) value) is BaseShadow) ? ((BaseShadow) (object) value).Target : ((object) value));
+                object target = ((value is BaseShadow) ? ((BaseShadow) value).Target : value);
                 m_privateObject.SetField("_materialModel", target);
             }
         }
@@ -906,11 +906,11 @@ namespace EldaVan
                 // The declared type is the accessor interface, but wrapping goes through
                 // ICalc_Impl, the concrete shadow class. A null field stays null rather than being
                 // wrapped.
-                return ((EldaVan.GPU.ICalc_Accessor) ((field == null) ? ((EldaVan.GPU.ICalc_Impl) (field)) : ((EldaVan.GPU.ICalc_Impl) (EldaVan.GPU.ICalc_Impl.AttachShadow(field)))));
+                return ((field == null) ? null : EldaVan.GPU.ICalc_Impl.AttachShadow(field));
             }
             set
             {
-                object target = ((((object) value) is BaseShadow) ? ((BaseShadow) (object) value).Target : ((object) value));
+                object target = ((value is BaseShadow) ? ((BaseShadow) value).Target : value);
                 // The wrapper is unwrapped before storing, so the form's _calc never holds an
                 // accessor object. Any other value, including null, is stored unchanged.
                 m_privateObject.SetField("_calc", target);
@@ -923,11 +923,11 @@ namespace EldaVan
             get
             {
                 object field = m_privateObject.GetField("_drawMachine");
-                return ((FDTDDrawMachine_Accessor) ((field == null) ? ((FDTDDrawMachine_Accessor) (field)) : ((FDTDDrawMachine_Accessor) (FDTDDrawMachine_Accessor.AttachShadow(field)))));
+                return ((field == null) ? null : FDTDDrawMachine_Accessor.AttachShadow(field));
             }
             set
             {
-                object target = ((((object) value) is BaseShadow) ? ((BaseShadow) (object) value).Target : ((object) value));
+                object target = ((value is BaseShadow) ? ((BaseShadow) value).Target : value);
                 m_privateObject.SetField("_drawMachine", target);
             }
         }
@@ -938,11 +938,11 @@ namespace EldaVan
             get
             {
                 object field = m_privateObject.GetField("_drawMachineX");
-                return ((FDTDDrawMachine_Accessor) ((field == null) ? ((FDTDDrawMachine_Accessor) (field)) : ((FDTDDrawMachine_Accessor) (FDTDDrawMachine_Accessor.AttachShadow(field)))));
+                return ((field == null) ? null : FDTDDrawMachine_Accessor.AttachShadow(field));
             }
             set
             {
-                object target = ((((object) value) is BaseShadow) ? ((BaseShadow) (object) value).Target : ((object) value));
+                object target = ((value is BaseShadow) ? ((BaseShadow) value).Target : value);
                 m_privateObject.SetField("_drawMachineX", target);
             }
         }
@@ -970,11 +970,11 @@ namespace EldaVan
             get
             {
                 object field = m_privateObject.GetField("_displaySettings");
-                return ((DisplaySettings_Accessor) ((field == null) ? ((DisplaySettings_Accessor) (field)) : ((DisplaySettings_Accessor) (DisplaySettings_Accessor.AttachShadow(field)))));
+                return ((field == null) ? null : DisplaySettings_Accessor.AttachShadow(field));
             }
             set
             {
-                object target = ((((object) value) is BaseShadow) ? ((BaseShadow) (object) value).Target : ((object) value));
+                object target = ((value is BaseShadow) ? ((BaseShadow) value).Target : value);
                 m_privateObject.SetField("_displaySettings", target);
             }
         }
@@ -985,11 +985,11 @@ namespace EldaVan
             get
             {
                 object field = m_privateObject.GetField("_simulationSpace");
-                return ((EldaVan.GPU.CSimulationSpace_Accessor) ((field == null) ? ((EldaVan.GPU.CSimulationSpace_Accessor) (field)) : ((EldaVan.GPU.CSimulationSpace_Accessor) (EldaVan.GPU.CSimulationSpace_Accessor.AttachShadow(field)))));
+                return ((field == null) ? null : EldaVan.GPU.CSimulationSpace_Accessor.AttachShadow(field));
             }
             set
             {
-                object target = ((((object) value) is BaseShadow) ? ((BaseShadow) (object) value).Target : ((object) value));
+                object target = ((value is BaseShadow) ? ((BaseShadow) value).Target : value);
                 m_privateObject.SetField("_simulationSpace", target);
             }
         }
@@ -1017,11 +1017,11 @@ namespace EldaVan
             get
             {
                 object field = m_privateObject.GetField("_absorptionDatabase");
-                return ((AbsorptionDatabase_Accessor) ((field == null) ? ((AbsorptionDatabase_Accessor) (field)) : ((AbsorptionDatabase_Accessor) (AbsorptionDatabase_Accessor.AttachShadow(field)))));
+                return ((field == null) ? null : AbsorptionDatabase_Accessor.AttachShadow(field));
             }
             set
             {
-                object target = ((((object) value) is BaseShadow) ? ((BaseShadow) (object) value).Target : ((object) value));
+                object target = ((value is BaseShadow) ? ((BaseShadow) value).Target : value);
                 m_privateObject.SetField("_absorptionDatabase", target);
             }
         }

@@ -153,7 +153,7 @@ namespace EldaVan
                 Type[] inParamTypes = new Type[1];
                 object[] inParams = new object[1];
                 inParamTypes[0] = typeof(float);
-                inParams[0] = (object)value;
+                inParams[0] = value;
                 this.m_privateObject.Invoke("set_EstimatedResistanceTerm", inParamTypes, inParams);
             }
         }
@@ -288,7 +288,7 @@ namespace EldaVan
             {
                 // The setter mirrors the getter: a shadow is unwrapped to its Target before being
                 // stored, so the field always holds the real nested type.
-                this.m_privateObject.SetField("_imaginaryTerms", value is BaseShadow ? ((BaseShadow)(object)value).Target : value);
+                this.m_privateObject.SetField("_imaginaryTerms", value is BaseShadow ? ((BaseShadow)value).Target : value);
             }
         }
 
@@ -361,7 +361,7 @@ namespace EldaVan
                 {
                     // Writing value__ changes the boxed copy held by this shadow, not any field
                     // that the value was originally read from.
-                    this.m_privateObject.SetField("value__", (object)value);
+                    this.m_privateObject.SetField("value__", value);
                 }
             }
 
@@ -473,7 +473,7 @@ namespace EldaVan
 
                 set
                 {
-                    this.m_privateObject.SetField("Alpha1000HzBand", (object)value);
+                    this.m_privateObject.SetField("Alpha1000HzBand", value);
                 }
             }
 
@@ -487,7 +487,7 @@ namespace EldaVan
 
                 set
                 {
-                    this.m_privateObject.SetField("Alpha125HzBand", (object)value);
+                    this.m_privateObject.SetField("Alpha125HzBand", value);
                 }
             }
 
@@ -501,7 +501,7 @@ namespace EldaVan
 
                 set
                 {
-                    this.m_privateObject.SetField("Alpha250HzBand", (object)value);
+                    this.m_privateObject.SetField("Alpha250HzBand", value);
                 }
             }
 
@@ -515,7 +515,7 @@ namespace EldaVan
 
                 set
                 {
-                    this.m_privateObject.SetField("Alpha500HzBand", (object)value);
+                    this.m_privateObject.SetField("Alpha500HzBand", value);
                 }
             }
 
@@ -557,7 +557,7 @@ namespace EldaVan
                     // The setter passes the band first and the value second, matching the compiled
                     // set_Item signature of an indexer.
                     inParams[0] = band is BaseShadow ? ((BaseShadow)(object)band).Target : band;
-                    inParams[1] = (object)value;
+                    inParams[1] = value;
                     this.m_privateObject.Invoke("set_Item", inParamTypes, inParams);
                 }
             }
@@ -636,7 +636,7 @@ namespace EldaVan
 
                 set
                 {
-                    this.m_privateObject.SetField("value__", (object)value);
+                    this.m_privateObject.SetField("value__", value);
                 }
             }
 
@@ -746,7 +746,7 @@ namespace EldaVan
 
                 set
                 {
-                    this.m_privateObject.SetField("value__", (object)value);
+                    this.m_privateObject.SetField("value__", value);
                 }
             }
 

@@ -93,10 +93,10 @@ namespace EldaVan
             {
                 // Each read of X, Y, Z or Undefined fetches the enum member again and wraps it in
                 // a new accessor, so two reads are different shadow objects.
-                object var = m_privateType.GetStaticField("X");
+                object field = m_privateType.GetStaticField("X");
                 // A null field value stays null instead of being wrapped; a non-null value is
                 // attached as a shadow of the enum type.
-                return ((SliceDimension_Accessor)((var == null) ? ((SliceDimension_Accessor)var) : SliceDimension_Accessor.AttachShadow(var)));
+                return ((field == null) ? null : SliceDimension_Accessor.AttachShadow(field));
             }
         }
 
@@ -108,8 +108,8 @@ namespace EldaVan
         {
             get
             {
-                object var = m_privateType.GetStaticField("Y");
-                return ((SliceDimension_Accessor)((var == null) ? ((SliceDimension_Accessor)var) : SliceDimension_Accessor.AttachShadow(var)));
+                object field = m_privateType.GetStaticField("Y");
+                return ((field == null) ? null : SliceDimension_Accessor.AttachShadow(field));
             }
         }
 
@@ -121,8 +121,8 @@ namespace EldaVan
         {
             get
             {
-                object var = m_privateType.GetStaticField("Z");
-                return ((SliceDimension_Accessor)((var == null) ? ((SliceDimension_Accessor)var) : SliceDimension_Accessor.AttachShadow(var)));
+                object field = m_privateType.GetStaticField("Z");
+                return ((field == null) ? null : SliceDimension_Accessor.AttachShadow(field));
             }
         }
 
@@ -134,8 +134,8 @@ namespace EldaVan
         {
             get
             {
-                object var = m_privateType.GetStaticField("Undefined");
-                return ((SliceDimension_Accessor)((var == null) ? ((SliceDimension_Accessor)var) : SliceDimension_Accessor.AttachShadow(var)));
+                object field = m_privateType.GetStaticField("Undefined");
+                return ((field == null) ? null : SliceDimension_Accessor.AttachShadow(field));
             }
         }
     }

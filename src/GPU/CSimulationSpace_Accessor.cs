@@ -74,7 +74,7 @@ namespace EldaVan.GPU
             Type[] paramTypes = new Type[1];
             object[] paramValues = new object[1];
             paramTypes[0] = typeof(int);
-            paramValues[0] = ((object)(index));
+            paramValues[0] = index;
             return ((Source)(this.m_privateObject.Invoke("GetSource", paramTypes, paramValues)));
         }
 
@@ -99,7 +99,7 @@ namespace EldaVan.GPU
             Type[] paramTypes = new Type[1];
             object[] paramValues = new object[1];
             paramTypes[0] = typeof(int);
-            paramValues[0] = ((object)(index));
+            paramValues[0] = index;
             object returnValue = this.m_privateObject.Invoke("GetMicrophone", paramTypes, paramValues);
             // A null return passes through as null; otherwise the returned microphone is wrapped
             // so the test can reach its private members.
@@ -208,7 +208,7 @@ namespace EldaVan.GPU
             }
             set
             {
-                this.m_privateObject.SetField("KindE", ((object)(value)));
+                this.m_privateObject.SetField("KindE", value);
             }
         }
 
@@ -221,7 +221,7 @@ namespace EldaVan.GPU
             }
             set
             {
-                this.m_privateObject.SetField("_theSources", ((object)(value)));
+                this.m_privateObject.SetField("_theSources", value);
             }
         }
 
@@ -234,7 +234,7 @@ namespace EldaVan.GPU
             }
             set
             {
-                this.m_privateObject.SetField("_devTheSources", ((object)(value)));
+                this.m_privateObject.SetField("_devTheSources", value);
             }
         }
 
@@ -269,7 +269,7 @@ namespace EldaVan.GPU
             }
             set
             {
-                this.m_privateObject.SetField("_devTheMicrophoneStructs", ((object)(value)));
+                this.m_privateObject.SetField("_devTheMicrophoneStructs", value);
             }
         }
 
@@ -302,7 +302,7 @@ namespace EldaVan.GPU
             }
             set
             {
-                this.m_privateObject.SetField("_gpu", ((object)(value)));
+                this.m_privateObject.SetField("_gpu", value);
             }
         }
 
@@ -315,7 +315,7 @@ namespace EldaVan.GPU
             }
             set
             {
-                this.m_privateObject.SetField("_theGridSettingsArray", ((object)(value)));
+                this.m_privateObject.SetField("_theGridSettingsArray", value);
             }
         }
 
@@ -328,7 +328,7 @@ namespace EldaVan.GPU
             }
             set
             {
-                this.m_privateObject.SetField("_devTheGridSettingsArray", ((object)(value)));
+                this.m_privateObject.SetField("_devTheGridSettingsArray", value);
             }
         }
     }

@@ -87,7 +87,7 @@ namespace EldaVan.GPU
                 Type[] paramTypes = new Type[1];
                 object[] paramValues = new object[1];
                 paramTypes[0] = typeof(MicrophoneStruct);
-                paramValues[0] = ((object)(value));
+                paramValues[0] = value;
                 m_privateObject.Invoke("set_InnerMicrophoneStruct", paramTypes, paramValues);
             }
         }
@@ -105,7 +105,7 @@ namespace EldaVan.GPU
             }
             set
             {
-                m_privateObject.SetField("DevReadings", ((object)(value)));
+                m_privateObject.SetField("DevReadings", value);
             }
         }
     }
@@ -412,11 +412,11 @@ namespace EldaVan
             paramValues[4] = zData;
             paramValues[5] = dest;
             paramValues[6] = mat;
-            paramValues[7] = ((object)(scalePressure));
-            paramValues[8] = ((object)(scaleBoth));
-            paramValues[9] = ((object)(displaySlice));
-            paramValues[10] = ((object)(sliceDimension));
-            paramValues[11] = ((object)(imgEx));
+            paramValues[7] = scalePressure;
+            paramValues[8] = scaleBoth;
+            paramValues[9] = displaySlice;
+            paramValues[10] = sliceDimension;
+            paramValues[11] = imgEx;
             // Static invoke with no instance, matching the kernel's static declaration.
             m_privateType.InvokeStatic("DumbDrawKernel", paramTypes, paramValues);
         }
@@ -463,7 +463,7 @@ namespace EldaVan
             }
             set
             {
-                m_privateObject.SetField("_destinationImage", ((object)(value)));
+                m_privateObject.SetField("_destinationImage", value);
             }
         }
         
@@ -480,7 +480,7 @@ namespace EldaVan
             }
             set
             {
-                m_privateObject.SetField("_devDestinationImage", ((object)(value)));
+                m_privateObject.SetField("_devDestinationImage", value);
             }
         }
         
@@ -515,7 +515,7 @@ namespace EldaVan
             }
             set
             {
-                m_privateObject.SetField("_imageW", ((object)(value)));
+                m_privateObject.SetField("_imageW", value);
             }
         }
         
@@ -528,7 +528,7 @@ namespace EldaVan
             }
             set
             {
-                m_privateObject.SetField("_iHeight", ((object)(value)));
+                m_privateObject.SetField("_iHeight", value);
             }
         }
         

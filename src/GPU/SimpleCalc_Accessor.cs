@@ -192,7 +192,7 @@ namespace EldaVan.GPU
         {
             get
             {
-                object field = ((object)(m_privateObject.GetField("_simulationSpace")));
+                object field = m_privateObject.GetField("_simulationSpace");
                 // An unset field comes back as null rather than wrapped, so tests can test for
                 // null. There is no setter, so tests cannot replace the field.
                 CSimulationSpace_Accessor retVal = ((CSimulationSpace_Accessor)(((field == null) ? null : CSimulationSpace_Accessor.AttachShadow(field))));
@@ -259,7 +259,7 @@ namespace EldaVan.GPU
             {
                 // Returns the target's own array, not a copy, so changing its elements changes the
                 // static field for every later user.
-                object field = ((object)(m_privateType.GetStaticField("Types")));
+                object field = m_privateType.GetStaticField("Types");
                 System.Type[] retVal = ((System.Type[])(field));
                 return retVal;
             }

@@ -51,15 +51,15 @@ namespace EldaVan.GPU
             Type[] paramTypes = new Type[5];
             object[] paramValues = new object[5];
             paramTypes[0] = typeof(int);
-            paramValues[0] = ((object)(x));
+            paramValues[0] = x;
             paramTypes[1] = typeof(int);
-            paramValues[1] = ((object)(y));
+            paramValues[1] = y;
             paramTypes[2] = typeof(int);
-            paramValues[2] = ((object)(z));
+            paramValues[2] = z;
             paramTypes[3] = typeof(float);
-            paramValues[3] = ((object)(frequency));
+            paramValues[3] = frequency;
             paramTypes[4] = typeof(float);
-            paramValues[4] = ((object)(pressureAmplitude));
+            paramValues[4] = pressureAmplitude;
             // All five values always reach the target, so this wrapper cannot change just one
             // field.
             this.m_privateObject.Invoke("Mutate", paramTypes, paramValues);

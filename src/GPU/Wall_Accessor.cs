@@ -73,7 +73,7 @@ namespace EldaVan.GPU
                 Type[] paramTypes = new Type[1];
                 object[] paramValues = new object[1];
                 paramTypes[0] = typeof(bool);
-                paramValues[0] = ((object)(value));
+                paramValues[0] = value;
                 m_privateObject.Invoke("set_AbsorbingBoundary", paramTypes, paramValues);
             }
         }

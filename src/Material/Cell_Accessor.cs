@@ -69,7 +69,7 @@ namespace EldaVan.Material
                 // The setter is found by the real Point type, so the accessor value is unwrapped
                 // to its target before the call.
                 argumentTypes[0] = typeof(global::EldaVan.Material.Point);
-                argumentValues[0] = ((value != null) ? ((object)((BaseShadow)value).Target) : ((object)value));
+                argumentValues[0] = ((value != null) ? ((BaseShadow)value).Target : null);
                 object invocationResult = m_privateObject.Invoke("set_Position", argumentTypes, argumentValues);
             }
         }
@@ -140,7 +140,7 @@ namespace EldaVan.Material
             {
                 // This writes the field directly and skips set_Position. The accessor is
                 // unwrapped, and null is stored as null.
-                m_privateObject.SetField("_position", ((value != null) ? ((object)((BaseShadow)value).Target) : ((object)value)));
+                m_privateObject.SetField("_position", ((value != null) ? ((BaseShadow)value).Target : null));
             }
         }
         

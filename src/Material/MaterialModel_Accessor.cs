@@ -166,7 +166,7 @@ namespace EldaVan.Material
             argumentTypes[0] = typeof(global::EldaVan.Material.Extent);
             // The accessor is unwrapped to its target before the call. A null extent is passed
             // through as null.
-            argumentValues[0] = ((extent != null) ? ((object)((BaseShadow)extent).Target) : ((object)extent));
+            argumentValues[0] = ((extent != null) ? ((BaseShadow)extent).Target : null);
             object invocationResult = m_privateObject.Invoke("FromExtentOpenSpace", argumentTypes, argumentValues);
         }
         
@@ -219,7 +219,7 @@ namespace EldaVan.Material
                 // This writes the field directly, so nothing the property or the loaders would
                 // normally enforce runs here. The test must keep _extent, _cells and _cellCount
                 // consistent itself.
-                m_privateObject.SetField("_extent", ((value != null) ? ((object)((BaseShadow)value).Target) : ((object)value)));
+                m_privateObject.SetField("_extent", ((value != null) ? ((BaseShadow)value).Target : null));
             }
         }
         
